@@ -1,0 +1,9 @@
+using System;
+
+namespace ID3renamer.TagClasses
+{
+    class FrameData
+    {
+        public Byte[] BinaryContent;
+    }
+}

@@ -1,0 +1,655 @@
+using System;
+using System.Linq;
+using System.Text;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Collections.Generic;
+
+namespace ID3renamer.TagClasses
+{
+    class ID3v2
+    {
+        const Int32 MaxTagSizeForSaving = 4 * 1024;
+        const String ID3v2ID = "ID3";
+        const Byte TagHeaderLength = 10;
+        const Byte TagFooterLength = 10;
+        const Byte Frame2HeaderLength = 6;
+        const byte Frame34HeaderLength = 10;
+        const Byte Version2_2 = 2;
+        const Byte Version2_3 = 3;
+        const Byte Version2_4 = 4;
+        const Byte FooterMask = 16;
+        const Byte DefaultEncoding = 0;
+
+        private TagInfo2 _tagInfo;
+        private FramesDictionary _frames;
+        private Dictionary<String, String> _frames2to3 = new Dictionary<String, String>(62);
+        private Dictionary<String, String> _frames4to3 = new Dictionary<String, String>(6);
+
+        public ID3v2()
+        {
+            _tagInfo = new TagInfo2();
+            _frames = new FramesDictionary();
+            FillConversionFrames();
+            ResetData();
+        }
+
+        public Boolean ReadFromFile(String fileName)
+        {
+            ResetData();
+            Boolean headerRead = ReadHeader(fileName, _tagInfo);
+
+            if (headerRead && _tagInfo.Exists)
+            {
+                if (_tagInfo.Version == Version2_2 || 
+                    _tagInfo.Version == Version2_3 || 
+                    _tagInfo.Version == Version2_4)
+                {
+                    if (_tagInfo.TagSize > 0)
+                    {
+                        switch (_tagInfo.Version)
+                        {
+                            case Version2_2:
+                                ReadFrames2(fileName);
+                                break;
+                            case Version2_3:
+                            case Version2_4:
+                                ReadFrames34(fileName);
+                                break;
+                        }
+                    }
+                }
+            }
+
+            return headerRead;
+        }
+
+        public Boolean SaveToFile(String fileName)
+        {
+            Boolean needRewrite;
+            List<Byte> headerBytes = new List<Byte>();
+            TagInfo2 info = new TagInfo2();
+            ReadHeader(fileName, info);
+            
+            PrepareDataForWriting(info, headerBytes, out needRewrite);
+
+            Boolean success;
+            if (needRewrite)
+                success = RebuildFile(fileName, headerBytes.ToArray());
+            else
+                success = ReplaceTag(fileName, headerBytes.ToArray());
+            
+            if (success)
+            {
+                _tagInfo.TagSize = headerBytes.Count;
+                _tagInfo.Flags = 0;
+                _tagInfo.Exists = true;
+                _tagInfo.ID = ID3v2ID;
+                _tagInfo.Version = 3;
+                _tagInfo.Revision = 0;
+            }
+
+            return success;
+        }
+
+        public Boolean RemoveFromFile(String fileName)
+        {
+            if (RebuildFile(fileName, new Byte[0]))
+            {
+                ResetData();
+                return true;
+            }
+
+            return false;
+        }
+
+        private void PrepareDataForWriting(TagInfo2 tagInfo, List<Byte> headerByte, out Boolean needRewrite)
+        {
+            Int32 paddingSize = 0;
+            Int32 dataSize = TagHeaderLength;
+
+            if (_frames.Count == 0)
+                Title = String.Empty;
+
+            foreach (var item in _frames.Values)
+            {
+                dataSize += item.FrameData.BinaryContent.Length;
+                dataSize += (Frame34HeaderLength + 1); //Frame header + encoding
+            }
+
+            if (tagInfo.Exists && tagInfo.TagSize >= dataSize)
+                needRewrite = tagInfo.TagSize > MaxTagSizeForSaving;
+            else
+                needRewrite = true;
+
+            if (needRewrite)
+            {
+                if (dataSize < MaxTagSizeForSaving)
+                    paddingSize = MaxTagSizeForSaving - dataSize;
+                else
+                    paddingSize = 0;
+            }
+            else
+            {
+                paddingSize = _tagInfo.TagSize - dataSize;
+            }
+
+            dataSize += paddingSize;
+
+            headerByte.AddRange(Encoding.ASCII.GetBytes(ID3v2ID));
+            headerByte.AddRange(new Byte[] { 3, 0 }); //version 3 revision 0
+            headerByte.Add(0); //without any flags
+            headerByte.AddRange(WriteInt28(dataSize - TagHeaderLength)); //tag size is known as BE syncsafe integer (4 bytes)
+
+            foreach (Frame item in _frames.Values)
+            {
+                headerByte.AddRange(Encoding.ASCII.GetBytes(item.FrameHeader.ID));
+                headerByte.AddRange(WriteInt32(item.FrameData.BinaryContent.Length + 1));
+                headerByte.AddRange(new Byte[2]);
+                headerByte.Add(GetFrameEncodingNumber(item.FrameEncoding));
+                headerByte.AddRange(item.FrameData.BinaryContent);
+            }
+            headerByte.AddRange(new byte[paddingSize]);
+        }
+
+        private void SetTagItem(Byte[] header, Byte[] data)
+        {
+            if (data.Length == 0) throw new ID3v2InvalidFrameException("Frame has invalid length");
+            Frame newFrame = new Frame();
+            newFrame.FrameEncoding = GetFrameEncoding(data[0]);
+
+            switch (_tagInfo.Version)
+            {
+                case Version2_2:
+                    if (_frames2to3.ContainsKey(Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2] })))
+                        newFrame.FrameHeader.ID = _frames2to3[Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2] })];
+                    else
+                        newFrame.FrameHeader.ID = Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2] });
+                    newFrame.FrameData.BinaryContent = new Byte[data.Length - 1];
+                    Array.Copy(data, 1, newFrame.FrameData.BinaryContent, 0, data.Length - 1);
+                    break;
+                case Version2_3:
+                    newFrame.FrameHeader.ID = Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2], header[3] });
+                    newFrame.FrameData.BinaryContent = new Byte[data.Length - 1];
+                    Array.Copy(data, 1, newFrame.FrameData.BinaryContent, 0, data.Length - 1);
+                    newFrame.FrameHeader.StatusFlags = header[8];
+                    newFrame.FrameHeader.FormatFlags = header[9];
+                    break;
+                case Version2_4:
+                    if (_frames4to3.ContainsKey(Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2], header[3] })))
+                        newFrame.FrameHeader.ID = _frames4to3[Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2], header[3] })];
+                    else
+                        newFrame.FrameHeader.ID = Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2], header[3] });
+
+                    newFrame.FrameData.BinaryContent = new Byte[data.Length - 1];
+                    Array.Copy(data, 1, newFrame.FrameData.BinaryContent, 0, data.Length - 1);
+                    newFrame.FrameHeader.StatusFlags = header[8];
+                    newFrame.FrameHeader.FormatFlags = header[9];
+                    break;
+            }
+
+            if (!_frames.ContainsKey(newFrame.FrameHeader.ID))
+                _frames.Add(newFrame.FrameHeader.ID, newFrame);
+            else
+                _frames[newFrame.FrameHeader.ID] = newFrame;
+        }
+
+        private Encoding GetFrameEncoding(Byte frameEncoding)
+        {
+            switch (frameEncoding)
+            {
+                case 0x00:
+                    return Encoding.Default; //ISO-8859-1 -> system defined ANSI code page
+                case 0x01:
+                    return Encoding.GetEncoding("UTF-16"); //UTF-16 plus BOM
+                case 0x02:
+                    return Encoding.GetEncoding("UTF-16BE"); //UTF-16 without BOM
+                case 0x03:
+                    return Encoding.UTF8; //UTF-8
+            }
+            return Encoding.Default;
+        }
+
+        private byte GetFrameEncodingNumber(Encoding frameEncoding)
+        {
+            if (frameEncoding == Encoding.UTF8)
+                return 3;
+            if (frameEncoding == Encoding.GetEncoding("UTF-16BE"))
+                return 2;
+            if (frameEncoding == Encoding.GetEncoding("UTF-16"))
+                return 1;
+            return 0;
+        }
+
+        private void ReadFrames2(String fileName)
+        {
+            using (Stream inputStream = new BufferedStream(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read), 16384))
+            {
+                inputStream.Seek(TagHeaderLength, SeekOrigin.Begin);
+                Byte[] header = new Byte[Frame2HeaderLength];
+                while (inputStream.Position < _tagInfo.TagSize && inputStream.Position < inputStream.Length)
+                {
+                    inputStream.Read(header, 0, Frame2HeaderLength);
+                    if (!IsValid2FrameBeginning(header))
+                        break;
+                    Int32 dataSize = (header[3] << 16) + (header[4] << 8) + header[5];
+                    if (dataSize < 0 || dataSize > _tagInfo.TagSize - inputStream.Position)
+                        break;
+                    Byte[] data = new Byte[dataSize];
+                    inputStream.Read(data, 0, dataSize);
+                    try
+                    {
+                        SetTagItem(header, data);
+                    }
+                    catch (ID3v2InvalidFrameException) { }
+                }
+            }
+        }
+
+        private Int32 ReadInt28(Byte[] buffer)
+        {
+            if ((buffer[0] & 0x80) != 0 || 
+                (buffer[1] & 0x80) != 0 || 
+                (buffer[2] & 0x80) != 0 || 
+                (buffer[3] & 0x80) != 0)
+            {
+                throw new ID3v2SyncSafeException("Found invalid sync safe integer");
+            }
+
+            return ((buffer[0] << 21) | 
+                    (buffer[1] << 14) | 
+                    (buffer[2] <<  7) | 
+                     buffer[3]);
+        }
+
+        private Byte[] WriteInt28(Int32 n)
+        {
+            Byte[] bytes = new Byte[4];
+
+            bytes[3] = (Byte)(n & 0x7F);
+            n = n >> 7;
+            bytes[2] = (Byte)(n & 0x7F);
+            n = n >> 7;
+            bytes[1] = (Byte)(n & 0x7F);
+            n = n >> 7;
+            bytes[0] = (Byte)(n & 0x7F);
+
+            return bytes;
+        }
+
+        private Int32 ReadInt32(Byte[] buffer)
+        {
+            return BitConverter.ToInt32(buffer.Reverse().ToArray(), 0);
+        }
+
+        private Byte[] WriteInt32(Int32 n)
+        {
+            return BitConverter.GetBytes(n).Reverse().ToArray();
+        }
+
+        private void ReadFrames34(String fileName)
+        {
+            using (Stream inputStream = new BufferedStream(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read), 16384))
+            {
+                inputStream.Seek(10, SeekOrigin.Begin);
+                Byte[] header = new Byte[Frame34HeaderLength];
+                inputStream.Read(header, 0, Frame34HeaderLength);
+                while (!IsValid34FrameBeginning(header))
+                {
+                    inputStream.Seek(1 - Frame34HeaderLength, SeekOrigin.Current);
+                    if (inputStream.Position + Frame34HeaderLength > _tagInfo.TagSize ||
+                        inputStream.Read(header, 0, Frame34HeaderLength) < Frame34HeaderLength)
+                        return;
+                }
+                inputStream.Seek(-Frame34HeaderLength, SeekOrigin.Current);
+                Int32 dataSize = 0;
+                while (inputStream.Position < _tagInfo.TagSize && inputStream.Position < inputStream.Length)
+                {
+                    inputStream.Read(header, 0, Frame34HeaderLength);
+                    if (!IsValid34FrameBeginning(header))
+                        break;
+
+                    switch (_tagInfo.Version)
+                    {
+                        case Version2_3:
+                            dataSize = ReadInt32(new[] { header[4], header[5], header[6], header[7] });
+                            break;
+                        case Version2_4:
+                            try
+                            {
+                                dataSize = ReadInt28(new[] { header[4], header[5], header[6], header[7] });
+                            }
+                            catch (ID3v2SyncSafeException)
+                            {
+                                continue;
+                            }
+                            break;
+                    }
+
+                    if (dataSize < 0 || dataSize > _tagInfo.TagSize - inputStream.Position)
+                        break;
+
+                    Byte[] data = new Byte[dataSize];
+                    inputStream.Read(data, 0, dataSize);
+                    try
+                    {
+                        SetTagItem(header, data);
+                    }
+                    catch (ID3v2InvalidFrameException) { }
+                }
+            }
+        }
+
+        private Int32 GetTagSize(Byte[] bytes)
+        {
+            Int32 tagSize = ReadInt28(bytes);
+            tagSize += TagHeaderLength;
+
+            if (_tagInfo.Version == Version2_4 && (_tagInfo.Flags & FooterMask) != 0)
+                tagSize += TagFooterLength;
+
+            return tagSize;
+        }
+
+        private Boolean ReadHeader(String fileName, TagInfo2 header)
+        {
+            Boolean success = false;
+            try
+            {
+                Byte[] buffer = new Byte[TagHeaderLength];
+                Int64 fileLength;
+                using (Stream inputStream = new BufferedStream(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read), 16384))
+                {
+                    success = (inputStream.Read(buffer, 0, TagHeaderLength) == TagHeaderLength);
+                    fileLength = inputStream.Length;
+                }
+                if (success)
+                {
+                    header.ID = Encoding.ASCII.GetString(new Byte[] { buffer[0], buffer[1], buffer[2] });
+                    header.Version = buffer[3];
+                    header.Revision = buffer[4];
+                    header.Exists = ((header.ID == ID3v2ID) && (header.Version < 0xFF) && (header.Revision < 0xFF) && (buffer[6] < 0x80) && (buffer[7] < 0x80) && (buffer[8] < 0x80) && (buffer[9] < 0x80));
+                    if (header.Exists)
+                    {
+                        header.Flags = buffer[5];
+                        Int32 tagSize = GetTagSize(new Byte[] { buffer[6], buffer[7], buffer[8], buffer[9] });
+                        header.TagSize = tagSize > fileLength ? 0 : tagSize;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+
+            return success;
+        }
+
+        private void ResetData()
+        {
+            _tagInfo.ID = "";
+            _tagInfo.Version = 0;
+            _tagInfo.Revision = 0;
+            _tagInfo.Flags = 0;
+            _tagInfo.TagSize = 0;
+            _tagInfo.Exists = false;
+            _frames.Clear();
+        }
+
+        private Boolean ReplaceTag(String fileName, Byte[] tagData)
+        {
+            try
+            {
+                using (Stream os = new BufferedStream(new FileStream(fileName, FileMode.Open, FileAccess.Write, FileShare.Write), 16384))
+                {
+                    os.Seek(0, SeekOrigin.Begin);
+                    os.Write(tagData, 0, tagData.Length);
+                }
+            }
+            catch
+            {
+                return false;
+            }
+            return true;
+        }
+
+        private Boolean RebuildFile(String fileName, Byte[] tagData)
+        {
+            String tempFileName = fileName + "~";
+            try
+            {
+                TagInfo2 info = new TagInfo2();
+                ReadHeader(fileName, info);
+
+                using (Stream inputStream = new BufferedStream(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read), 16384))
+                using (Stream outputStream = new BufferedStream(new FileStream(tempFileName, FileMode.CreateNew, FileAccess.Write, FileShare.Write), 16384))
+                {
+                    outputStream.Write(tagData, 0, tagData.Length);
+                    if (info.Exists)
+                        inputStream.Seek(info.TagSize, SeekOrigin.Begin);
+
+                    Byte[] buffer = new Byte[1024 * 1024];
+                    Int32 cnt;
+                    while ((cnt = inputStream.Read(buffer, 0, 1024 * 1024)) != 0)
+                    {
+                        outputStream.Write(buffer, 0, cnt);
+                    }
+                }
+                File.Delete(fileName);
+                File.Move(tempFileName, fileName);
+                return true;
+            }
+            catch
+            {
+                if (File.Exists(tempFileName))
+                    File.Delete(tempFileName);
+                return false;
+            }
+        }
+
+        private Boolean IsValid34FrameBeginning(Byte[] data)
+        {
+            if (data.Length < 4)
+                return false;
+
+            String frameID = Encoding.ASCII.GetString(new Byte[] { data[0], data[1], data[2], data[3] });
+            if (!Char.IsLetterOrDigit(frameID, 0) || 
+                !Char.IsLetterOrDigit(frameID, 1) || 
+                !Char.IsLetterOrDigit(frameID, 2) || 
+                !Char.IsLetterOrDigit(frameID, 3))
+            {
+                return false;
+            }
+            return true;
+        }
+
+        private Boolean IsValid2FrameBeginning(Byte[] data)
+        {
+            if (data.Length < 3)
+                return false;
+
+            String frameID = Encoding.ASCII.GetString(new Byte[] { data[0], data[1], data[2] });
+            if (!Char.IsLetterOrDigit(frameID, 0) || 
+                !Char.IsLetterOrDigit(frameID, 1) || 
+                !Char.IsLetterOrDigit(frameID, 2))
+            {
+                return false;
+            }
+            return true;
+        }
+
+        public Boolean Exists { get { return _tagInfo.Exists; } }
+        public Int32 TagSize { get { return _tagInfo.TagSize; } }
+
+        public String Title
+        {
+            get { return _frames.GetTextValueOrEmpty("TIT2"); }
+            set { _frames.InsertTextValue("TIT2", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Artist
+        {
+            get { return _frames.GetTextValueOrEmpty("TPE1"); }
+            set { _frames.InsertTextValue("TPE1", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Album
+        {
+            get { return _frames.GetTextValueOrEmpty("TALB"); }
+            set { _frames.InsertTextValue("TALB", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Track
+        {
+            get { return _frames.GetTextValueOrEmpty("TRCK"); }
+            set { _frames.InsertTextValue("TRCK", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Year
+        {
+            get { return _frames.GetTextValueOrEmpty("TYER"); }
+            set { _frames.InsertTextValue("TYER", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        // As specified by id3, id3v1 genres are also supported, so removing them
+        // to get only the name of the genre
+        public String Genre
+        {
+            get
+            {
+                Regex regex = new Regex(@"(\(\d+\))*(.*)", RegexOptions.Compiled);
+                var groupCollection = regex.Match(_frames.GetTextValueOrEmpty("TCON")).Groups;
+                return groupCollection[2].Value;
+            }
+            set { _frames.InsertTextValue("TCON", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Comment
+        {
+            get
+            {
+                String comment = _frames.GetTextValueOrEmpty("COMM").SafeSubstring(3);
+                return comment.TrimStart('\0');
+            }
+            set
+            {
+                _frames.InsertTextValue("COMM", value, GetFrameEncoding(DefaultEncoding));
+                if (GetFrameEncodingNumber(_frames["COMM"].FrameEncoding) == 0x00)
+                    _frames.InsertTextValue("COMM", "eng" + '\0' + value, GetFrameEncoding(DefaultEncoding));
+                else
+                    _frames.InsertTextValue("COMM", "eng" + '\0' + '\0' + value, GetFrameEncoding(DefaultEncoding));
+            }
+        }
+
+        public String Composer
+        {
+            get { return _frames.GetTextValueOrEmpty("TCOM"); }
+            set { _frames.InsertTextValue("TCOM", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Encoder
+        {
+            get { return _frames.GetTextValueOrEmpty("TENC"); }
+            set { _frames.InsertTextValue("TENC", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Copyright
+        {
+            get { return _frames.GetTextValueOrEmpty("TCOP"); }
+            set { _frames.InsertTextValue("TCOP", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Language
+        {
+            get { return _frames.GetTextValueOrEmpty("TLAN"); }
+            set { _frames.InsertTextValue("TLAN", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String Link
+        {
+            get { return _frames.GetTextValueOrEmpty("WXXX"); }
+            set { _frames.InsertTextValue("WXXX", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        public String DiscNumber
+        {
+            get { return _frames.GetTextValueOrEmpty("TPOS"); }
+            set { _frames.InsertTextValue("TPOS", value, GetFrameEncoding(DefaultEncoding)); }
+        }
+
+        private void FillConversionFrames()
+        {
+            //ID3v2 v2.2 to v2.3 converting frame names
+            _frames2to3.Add("BUF", "RBUF");
+            _frames2to3.Add("CNT", "PCNT");
+            _frames2to3.Add("COM", "COMM");
+            _frames2to3.Add("CRA", "AENC");
+            _frames2to3.Add("ETC", "ETCO");
+            _frames2to3.Add("EQU", "EQUA");
+            _frames2to3.Add("GEO", "GEOB");
+            _frames2to3.Add("IPL", "IPLS");
+            _frames2to3.Add("LNK", "LINK");
+            _frames2to3.Add("MCI", "MCDI");
+            _frames2to3.Add("MLL", "MLLT");
+            _frames2to3.Add("PIC", "APIC");
+            _frames2to3.Add("POP", "POPM");
+            _frames2to3.Add("REV", "RVRB");
+            _frames2to3.Add("RVA", "RVAD");
+            _frames2to3.Add("SLT", "SYLT");
+            _frames2to3.Add("STC", "SYTC");
+            _frames2to3.Add("TAL", "TALB");
+            _frames2to3.Add("TBP", "TBPM");
+            _frames2to3.Add("TCM", "TCOM");
+            _frames2to3.Add("TCO", "TCON");
+            _frames2to3.Add("TCR", "TCOP");
+            _frames2to3.Add("TDA", "TDAT");
+            _frames2to3.Add("TDY", "TDLY");
+            _frames2to3.Add("TEN", "TENC");
+            _frames2to3.Add("TFT", "TFLT");
+            _frames2to3.Add("TIM", "TIME");
+            _frames2to3.Add("TKE", "TKEY");
+            _frames2to3.Add("TLA", "TLAN");
+            _frames2to3.Add("TLE", "TLEN");
+            _frames2to3.Add("TMT", "TMED");
+            _frames2to3.Add("TOA", "TOPE");
+            _frames2to3.Add("TOF", "TOFN");
+            _frames2to3.Add("TOL", "TOLY");
+            _frames2to3.Add("TOR", "TORY");
+            _frames2to3.Add("TOT", "TOAL");
+            _frames2to3.Add("TP1", "TPE1");
+            _frames2to3.Add("TP2", "TPE2");
+            _frames2to3.Add("TP3", "TPE3");
+            _frames2to3.Add("TP4", "TPE4");
+            _frames2to3.Add("TPA", "TPOS");
+            _frames2to3.Add("TPB", "TPUB");
+            _frames2to3.Add("TRC", "TSRC");
+            _frames2to3.Add("TRD", "TRDA");
+            _frames2to3.Add("TRK", "TRCK");
+            _frames2to3.Add("TSI", "TSIZ");
+            _frames2to3.Add("TSS", "TSSE");
+            _frames2to3.Add("TT1", "TIT1");
+            _frames2to3.Add("TT2", "TIT2");
+            _frames2to3.Add("TT3", "TIT3");
+            _frames2to3.Add("TXT", "TEXT");
+            _frames2to3.Add("TXX", "TXXX");
+            _frames2to3.Add("TYE", "TYER");
+            _frames2to3.Add("UFI", "UFID");
+            _frames2to3.Add("ULT", "USLT");
+            _frames2to3.Add("WAF", "WOAF");
+            _frames2to3.Add("WAR", "WOAR");
+            _frames2to3.Add("WAS", "WOAS");
+            _frames2to3.Add("WCM", "WCOM");
+            _frames2to3.Add("WCP", "WCOP");
+            _frames2to3.Add("WPB", "WPUB");
+            _frames2to3.Add("WXX", "WXXX");
+
+            //ID3v2 v2.4 to v2.3 converting frame names
+            _frames4to3.Add("EQU2", "EQUA");
+            _frames4to3.Add("TMCL", "IPLS");
+            _frames4to3.Add("TIPL", "IPLS");
+            _frames4to3.Add("RVA2", "RVAD");
+            _frames4to3.Add("TDOR", "TORY");
+            _frames4to3.Add("TDRC", "TRDA");
+        }
+    }
+}
