@@ -253,17 +253,15 @@ namespace ID3renamer
         /// </example>
         internal static string ToDurationString(this TimeSpan ts)
         {
-            // The hours field appears only when the total exceeds exactly one hour; a span of
-            // exactly 1:00:00 therefore prints as "60:00".
-            var isHours = (ts.TotalHours > 1);
+            // The hours field appears from one hour on, so 1:00:00 prints as "1:00:00".
+            var isHours = (ts.TotalHours >= 1);
             // The inner Format builds the real format, "{0}:{1:0#}:{2:0#}" with hours and
-            // "{0}{1:#}:{2:0#}" without. Note that "#" prints nothing for zero minutes, so 0:45
-            // shows as ":45", and 1:05:03 shows as "1:05:03".
+            // "{0}{1:0}:{2:0#}" without, so 0:45 shows as "0:45", and 1:05:03 as "1:05:03".
             return string.Format(
                     String.Format(
                         "{0}{{1:{1}}}:{{2:0#}}",
                         (isHours) ? "{0}:" : "{0}",
-                        (isHours) ? "0#" : "#"),
+                        (isHours) ? "0#" : "0"),
                     (isHours) ? ((int)ts.TotalHours).ToString() : String.Empty, ts.Minutes, ts.Seconds);
         }
 
@@ -295,7 +293,7 @@ namespace ID3renamer
         /// <param name="replacement">Wanted replacement string.</param>
         /// <param name="ifNot">Ill-Match replacement string.</param>
         /// <returns>Match result string, if not successful match, the given Ill-Match replacement string.</returns>
-        internal static string ResultIfMatched(this Match match, string replacement, string ifNot)
+        internal static string ResultIfMatched(this Match match, string replacement, string ifNot = "")
         {
             // The replacement uses Regex substitution syntax, such as "$1", and is applied only to
             // a successful match.

@@ -8,12 +8,12 @@ using ID3renamer.Writing;
 using ID3renamer.Renaming;
 using System.Threading.Tasks;
 using System.Diagnostics;
-using ID3renamer.Configuration.Validation;
 using ID3renamer.Configuration;
 using ID3renamer.Special;
 using ID3renamer.Common;
 using ID3renamer.Renaming.Features;
 using ID3renamer.Writing.Features;
+using FieldType = ID3renamer.Common.FieldsTextsAndUsage;
 
 namespace ID3renamer
 {
@@ -291,7 +291,7 @@ namespace ID3renamer
 								UserConfig.Default.TagsUsage,
 								new M3UPlaylistOptions(
 									sort,
-									chBGenerateM3UPlaylistSimple.Checked ? M3UPlaylistType.Simple : M3UPlaylistType.WithExtendedInformation,
+									chBGenerateM3UPlaylistSimple.Checked ? M3UPlaylistType.Simple : M3UPlaylistType.Extended,
 									chBGenerateM3UPlaylistFullPath.Checked,
 									chBGenerateM3UPlaylistM3U8.Checked
 									),

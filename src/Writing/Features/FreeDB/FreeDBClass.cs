@@ -5,7 +5,6 @@ using System.Text;
 using System.Threading.Tasks;
 using ID3renamer.Net;
 using Core = ID3renamer.Core;
-using ID3renamer.Tagging;
 
 namespace ID3renamer.Writing.Features.FreeDB
 {

@@ -1,7 +1,6 @@
 using ID3renamer.IO;
 using ID3renamer.Common;
 using Core = ID3renamer.Core;
-using ID3renamer.Tagging;
 
 namespace ID3renamer.Writing.Features.FreeDB
 {
