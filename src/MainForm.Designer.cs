@@ -315,7 +315,7 @@ namespace ID3renamer
 			// 
 			// btnCharacterSubstitutionW
 			// 
-			this.btnCharacterSubstitutionW.Location = new System.Drawing.Point(6, 214);
+			this.btnCharacterSubstitutionW.Location = new System.Drawing.Point(6, 292);
 			this.btnCharacterSubstitutionW.Name = "btnCharacterSubstitutionW";
 			this.btnCharacterSubstitutionW.Size = new System.Drawing.Size(188, 33);
 			this.btnCharacterSubstitutionW.TabIndex = 4;

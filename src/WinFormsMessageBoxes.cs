@@ -20,11 +20,15 @@ namespace ID3renamer
             // ConfigureAwait(false) means the Show call may run on a pool thread rather than the
             // UI thread.
             await _lock.WaitAsync().ConfigureAwait(false);
-            var r = MessageBox.Show(String.Format(s, args), "ID3 renamer", buttons, icon);
-            // If Show or the Format call throws, Release is skipped and every later message box
-            // waits forever.
-            _lock.Release();
-            return r;
+            try
+            {
+                // Text built by the caller (e.g. holding "{" in a file name) is shown as it is.
+                return MessageBox.Show(args.Length > 0 ? String.Format(s, args) : s, "ID3 renamer", buttons, icon);
+            }
+            finally
+            {
+                _lock.Release();
+            }
         }
 
         public async Task<bool> QuestionBoxAsync(string s, params object[] args)

@@ -16,23 +16,25 @@ namespace ID3renamer.Core
             if (base.ContainsKey(key))
             {
                 Frame frame = base[key];
-                if (frame.FrameData.BinaryContent.Length == 0)
-                {
-                    return string.Empty;
-                }
-                // The preamble length is skipped on read because the content is treated as
-                // starting with the encoding's byte order mark, which the decoder would otherwise
-                // return as a character.
-                int preambleLength = frame.FrameEncoding.GetPreamble().Length;
-                if (frame.FrameData.BinaryContent.Length - preambleLength <= 0)
-                {
-                    return string.Empty;
-                }
-                // Trailing NUL characters are stripped, so a terminated string compares equal to
-                // the bare text.
-                return frame.FrameEncoding.GetString(frame.FrameData.BinaryContent, preambleLength, frame.FrameData.BinaryContent.Length - preambleLength).TrimEnd(new char[1]);
+                return DecodeText(frame.FrameEncoding, frame.FrameData.BinaryContent, 0, frame.FrameData.BinaryContent.Length);
             }
             return string.Empty;
+        }
+
+        /// <summary>
+        /// Decodes count bytes from index. A byte order mark is skipped only when the bytes start
+        /// with one (a UTF-16 mark FE FF selects big-endian); trailing NUL characters are stripped,
+        /// so a terminated string compares equal to the bare text.
+        /// </summary>
+        public static string DecodeText(Encoding encoding, byte[] bytes, int index, int count)
+        {
+            if (encoding is UnicodeEncoding && count >= 2 && bytes[index] == 0xFE && bytes[index + 1] == 0xFF)
+            {
+                encoding = Encoding.BigEndianUnicode;
+            }
+            byte[] preamble = encoding.GetPreamble();
+            int preambleLength = count >= preamble.Length && bytes.Skip(index).Take(preamble.Length).SequenceEqual(preamble) ? preamble.Length : 0;
+            return encoding.GetString(bytes, index + preambleLength, count - preambleLength).TrimEnd(new char[1]);
         }
 
         /// <summary>
@@ -70,9 +72,8 @@ namespace ID3renamer.Core
             byte[] bytes = base[id].FrameEncoding.GetBytes(prefix);
             byte[] preamble = base[id].FrameEncoding.GetPreamble();
             byte[] bytes2 = base[id].FrameEncoding.GetBytes(value);
-            // Byte order is prefix, then preamble, then value. The prefix goes before the
-            // preamble, so a non-empty prefix means a later read skips prefix bytes instead of the
-            // preamble.
+            // Byte order is prefix, then preamble, then value; frames with a prefix (COMM, WXXX)
+            // are read past their prefix before the preamble is looked for.
             base[id].FrameData.BinaryContent = (from b in new byte[0].Concat(bytes).Concat(preamble).Concat(bytes2)
                                                 select b).ToArray();
         }

@@ -102,7 +102,7 @@ namespace ID3renamer.IO
             return Regex.IsMatch(path, "\\w{8}\\.\\w{3}\\" + CustomTempSuffix);
         }
 
-        private static bool IsMP3File(string file)
+        public static bool IsMP3File(string file)
         {
             return file.EndsWith(FullMP3FileExtension, StringComparison.InvariantCultureIgnoreCase);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Threading.Tasks;
@@ -56,7 +57,8 @@ namespace ID3renamer.Net
             if (postData != null && postValues != null) throw new ArgumentException("Cannot have both postData and postValues.");
             using (var client = new MyWebClient
             {
-                QueryString = FromIDictionary(queryString),
+                // WebClient puts the query values into the URL as they are, so they are escaped here.
+                QueryString = FromIDictionary(queryString?.ToDictionary(p => p.Key, p => Uri.EscapeDataString(p.Value))),
                 ContentType = contentType,
                 Timeout = timeout ?? DefaultTimeout,
                 Encoding = encoding ?? Encoding.UTF8

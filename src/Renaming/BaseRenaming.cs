@@ -107,9 +107,10 @@ namespace ID3renamer.Renaming
         {
             try
             {
-                // The duration comparison runs only under the audio-length policy, so with the
-                // other policies the target file is never read.
-                bool rewriteAllowed = RenamingConfiguration.Rewrite == BaseRenamingConfiguration.RewritePolicy.RewriteAlways || (RenamingConfiguration.Rewrite == BaseRenamingConfiguration.RewritePolicy.RewriteOnlyIfAudioLengthEquals && await CompareAudioLengthAsync(oldName, newName));
+                // The duration comparison runs only under the audio-length policy, for MP3 files
+                // whose target exists, so with the other policies the target file is never read.
+                // Other files (.cdg) are overwritten under that policy as under RewriteAlways.
+                bool rewriteAllowed = RenamingConfiguration.Rewrite == BaseRenamingConfiguration.RewritePolicy.RewriteAlways || (RenamingConfiguration.Rewrite == BaseRenamingConfiguration.RewritePolicy.RewriteOnlyIfAudioLengthEquals && (!(FileSystem.IsMP3File(oldName) || FileSystem.IsMP3File(newName)) || (File.Exists(newName) && await CompareAudioLengthAsync(oldName, newName))));
 
                 FileSystem.RenameFile(oldName, newName, rewriteAllowed);
             }

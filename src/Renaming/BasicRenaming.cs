@@ -43,7 +43,7 @@ namespace ID3renamer.Renaming
                                               , RenamingConfiguration.Subdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly
                                               , true)
                                                   .ToArray();
-            // Shared by all tasks. Each task that gets through its file rename signals once, and
+            // Shared by all tasks. Each task signals once, success or failure, and
             // the task numbered 1 waits for all files.Length signals before touching the folder,
             // so the files inside are renamed first.
             var countdown = new CountdownEventEx(files.Length);
@@ -54,6 +54,7 @@ namespace ID3renamer.Renaming
                 // order the tasks start. The number picks the folder-renaming task and sets the
                 // progress value.
                 int lcnt = Interlocked.Increment(ref cnt);
+                var signaled = false;
                 try
                 {
                     var mf = await MP3File.ReadFromFileAsync(file, MP3FileConfiguration).ConfigureAwait(false);
@@ -71,6 +72,7 @@ namespace ID3renamer.Renaming
                     }
 
                     countdown.Signal();
+                    signaled = true;
 
                     if (lcnt == 1 /*first*/)
                     {
@@ -99,21 +101,25 @@ namespace ID3renamer.Renaming
                     // TagNotFoundException and RenameFolderException derive from RenameException,
                     // so C# requires their handlers to come before the RenameException handler.
                     // Wait blocks this task until the error box is done.
+                    if (!signaled) countdown.Signal();
                     if (!RenamingConfiguration.IgnoreErrors)
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Could not read the file {0} .", Path.GetFileName(file))).Wait();
                 }
                 catch (TagNotFoundException)
                 {
+                    if (!signaled) countdown.Signal();
                     if (!RenamingConfiguration.IgnoreErrors)
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("No tag found in {0} .", Path.GetFileName(file))).Wait();
                 }
                 catch (RenameFolderException)
                 {
+                    if (!signaled) countdown.Signal();
                     if (!RenamingConfiguration.IgnoreErrors)
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming directory {0} .", Path.GetFileName(RenamingConfiguration.Directory))).Wait();
                 }
                 catch (RenameException)
                 {
+                    if (!signaled) countdown.Signal();
                     if (!RenamingConfiguration.IgnoreErrors)
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming file {0} .", Path.GetFileName(file))).Wait();
                 }

@@ -23,11 +23,12 @@ namespace ID3renamer.Renaming
         public BasicRenamingWithPathCreating(MP3FileConfiguration mp3FileConfiguration, BasicRenamingWithPathCreatingConfiguration rwpConfiguration)
             : base(mp3FileConfiguration, rwpConfiguration)
         {
-            // Mapping these characters to a backslash turns separators in tag values into path
-            // separators for subfolders. This changes the passed configuration object itself.
-            rwpConfiguration.SpecialCharactersReplace.Backslash = @"\";
-            rwpConfiguration.SpecialCharactersReplace.Slash = @"\";
-            rwpConfiguration.SpecialCharactersReplace.Colon = @"\";
+            // Mapping these characters to the platform's directory separator turns separators in
+            // tag values into path separators for subfolders. This changes the passed
+            // configuration object itself.
+            rwpConfiguration.SpecialCharactersReplace.Backslash = Path.DirectorySeparatorChar.ToString();
+            rwpConfiguration.SpecialCharactersReplace.Slash = Path.DirectorySeparatorChar.ToString();
+            rwpConfiguration.SpecialCharactersReplace.Colon = Path.DirectorySeparatorChar.ToString();
         }
 
         #endregion

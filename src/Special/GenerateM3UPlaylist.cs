@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -61,13 +62,13 @@ namespace ID3renamer.Special
             // total is 21.
             int cnt = 0;
             string[] files = FileSystem.GetMP3Files(Configuration.Directory, Configuration.Subdirectories ? System.IO.SearchOption.AllDirectories : System.IO.SearchOption.TopDirectoryOnly, true).ToArray();
-            List<M3UPlaylistItem> items = new List<M3UPlaylistItem>(files.Length);
+            ConcurrentBag<M3UPlaylistItem> items = new ConcurrentBag<M3UPlaylistItem>();
             // The extra step in total keeps reported progress under 100 until the saving step
             // runs.
             int total = files.Length * 2 + 1;
 
             // The per-file lambdas can run concurrently, so the counter is shared through
-            // Interlocked and items is a plain List that every lambda adds to.
+            // Interlocked and items is a concurrent bag that every lambda adds to.
             await Task.WhenAll(files.Select(async file =>
             {
                 int lcnt = Interlocked.Increment(ref cnt);
@@ -157,7 +158,8 @@ namespace ID3renamer.Special
 
             // Sorting is by ID only, so items with equal IDs, such as two tracks with the same
             // title, end up in an unspecified order.
-            items.Sort((M3UPlaylistItem a, M3UPlaylistItem b) =>
+            List<M3UPlaylistItem> sortedItems = items.ToList();
+            sortedItems.Sort((M3UPlaylistItem a, M3UPlaylistItem b) =>
             {
                 return a.ID.CompareTo(b.ID);
             });
@@ -167,7 +169,7 @@ namespace ID3renamer.Special
             if (Configuration.PlaylistOptions.Type == M3UPlaylistType.Extended)
                 builder.AppendLine("#EXTM3U");
 
-            foreach (var item in items)
+            foreach (var item in sortedItems)
             {
                 // cnt continues from the reading phase, so this loop carries progress from about
                 // half toward the end.

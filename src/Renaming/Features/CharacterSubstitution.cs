@@ -61,7 +61,7 @@ namespace ID3renamer.Renaming.Features
                 int lcnt = Interlocked.Increment(ref cnt);
                 try
                 {
-                    string filename = Path.Combine(Path.GetDirectoryName(file), RenamingConfiguration.SpecialCharactersReplace.ReplaceSpecialCharacters(ReplaceChars(Path.GetFileNameWithoutExtension(file))) + ".mp3");
+                    string filename = Path.Combine(Path.GetDirectoryName(file), RenamingConfiguration.SpecialCharactersReplace.ReplaceSpecialCharacters(ReplaceChars(Path.GetFileNameWithoutExtension(file), RenamingConfiguration.From, RenamingConfiguration.To)) + ".mp3");
                     await PerformRenameAsync(file, filename).ConfigureAwait(false);
 
                     // lcnt equals files.Length only for the task started last. The folder is that
@@ -69,7 +69,7 @@ namespace ID3renamer.Renaming.Features
                     // subfolder.
                     if (RenamingConfiguration.RenameFolder && files.Length == lcnt /*last*/)
                     {
-                        string foldername = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), RenamingConfiguration.SpecialCharactersReplace.ReplaceSpecialCharacters(ReplaceChars(Path.GetFileName(Path.GetDirectoryName(file)))));
+                        string foldername = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), RenamingConfiguration.SpecialCharactersReplace.ReplaceSpecialCharacters(ReplaceChars(Path.GetFileName(Path.GetDirectoryName(file)), RenamingConfiguration.From, RenamingConfiguration.To)));
                         await PerformRenameAsync(Path.GetDirectoryName(file), foldername).ConfigureAwait(false);
                     }
                 }
@@ -91,15 +91,15 @@ namespace ID3renamer.Renaming.Features
         /// <summary>
         /// Replaces each character of From by the character at the same position in To, or removes it when To is shorter.
         /// </summary>
-        private String ReplaceChars(String s)
+        internal static String ReplaceChars(String s, String from, String to)
         {
             // Each replacement runs on the result of the previous ones, so output characters can
             // be replaced again: From "ab" with To "bc" turns "ab" into "bb" and then "cc". From
             // "a-" with To "b" turns "a-b" into "b-b" and then "bb". To characters past From's
             // length are ignored, and an empty From leaves s unchanged.
             var sb = new StringBuilder(s);
-            for (int i = 0; i < RenamingConfiguration.From.Length; ++i)
-                sb = sb.Replace(RenamingConfiguration.From[i].ToString(), i < RenamingConfiguration.To.Length ? RenamingConfiguration.To[i].ToString() : string.Empty);
+            for (int i = 0; i < from.Length; ++i)
+                sb = sb.Replace(from[i].ToString(), i < to.Length ? to[i].ToString() : string.Empty);
             return sb.ToString();
         }
     }

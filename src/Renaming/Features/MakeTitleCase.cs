@@ -49,6 +49,7 @@ namespace ID3renamer.Renaming.Features
             await Task.WhenAll(files.Select(async (file) =>
             {
                 int lcnt = Interlocked.Increment(ref cnt);
+                var signaled = false;
                 try
                 {
                     // Only the base name is title-cased, and the extension is always written as
@@ -57,6 +58,7 @@ namespace ID3renamer.Renaming.Features
                     await PerformRenameAsync(file, filename).ConfigureAwait(false);
 
                     countdown.Signal();
+                    signaled = true;
 
                     if (lcnt == 1 /*first*/)
                     {
@@ -76,12 +78,15 @@ namespace ID3renamer.Renaming.Features
                 {
                     // A failure costs only this file, and progress is still reported. The
                     // RenameFolderException handler must come before the RenameException handler,
-                    // since RenameException is its base type.
+                    // since RenameException is its base type. The countdown is kept balanced so the
+                    // folder-renaming task is not left waiting forever.
+                    if (!signaled) countdown.Signal();
                     if (!RenamingConfiguration.IgnoreErrors)
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming directory {0} .", Path.GetFileName(Path.GetDirectoryName(file)))).Wait();
                 }
                 catch (RenameException)
                 {
+                    if (!signaled) countdown.Signal();
                     if (!RenamingConfiguration.IgnoreErrors)
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming file {0} .", Path.GetFileName(file))).Wait();
                 }

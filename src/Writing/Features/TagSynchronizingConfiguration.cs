@@ -2,7 +2,8 @@ namespace ID3renamer.Writing.Features {
     using ID3renamer.Common;
 
     /// <summary>
-    /// Tags is fixed to None; Direction alone picks the source and target tag.
+    /// Tags follows Direction: only the target tag is written (ID3v2 for From1To2, ID3v1 for
+    /// From2To1).
     /// </summary>
     internal class TagSynchronizingConfiguration : BasicWritingConfiguration {
         public enum TagSynchronizingDirection {
@@ -13,7 +14,7 @@ namespace ID3renamer.Writing.Features {
         public TagSynchronizingDirection Direction { get; private set; }
 
         public TagSynchronizingConfiguration(IMessageBoxes messageBoxes, string directory, bool subdirectories, bool confirmations, bool ignoreErrors, FieldsTextsAndUsage fieldsTextsAndUsage, TagSynchronizingDirection direction)
-            : base(messageBoxes, directory, subdirectories, Common.TagsUsage.None, confirmations, ignoreErrors, fieldsTextsAndUsage) {
+            : base(messageBoxes, directory, subdirectories, direction == TagSynchronizingDirection.From1To2 ? Common.TagsUsage.ID3v2 : Common.TagsUsage.ID3v1, confirmations, ignoreErrors, fieldsTextsAndUsage) {
             // From1To2 copies ID3v1 to ID3v2, and From2To1 the reverse.
             this.Direction = direction;
         }

@@ -56,7 +56,7 @@ namespace ID3renamer.Writing.Features.FreeDB
 			int totalLength = 0;
 
 			int[] offsets = new int[files.Length];
-			int currentFrames = 0;
+			int[] frames = new int[files.Length];
 
 			// for all MP3 filenames...
 			await Task.WhenAll(files.Select(async file => {
@@ -68,11 +68,7 @@ namespace ID3renamer.Writing.Features.FreeDB
 					Core.MP3File mp3File = await Core.MP3File.ReadFromFileAsync(file, MP3FileConfiguration).ConfigureAwait(false);
 
 					Interlocked.Add(ref totalLength, (int)mp3File.Duration.TotalSeconds);
-					// The offset is read from a shared running total while other files are still
-					// adding to it, so it is the sum of frames counted so far rather than a value
-					// tied to track order.
-					offsets[lcnt - 1] = currentFrames;
-					Interlocked.Add(ref currentFrames, (int)FreeDBClass.Length2Frames(mp3File.Duration.TotalSeconds));
+					frames[lcnt - 1] = (int)FreeDBClass.Length2Frames(mp3File.Duration.TotalSeconds);
 				} catch (Core.ReadingFileException) {
 					if (Configuration.IgnoreErrors == false) {
 						Configuration.MessageBoxes.ErrorBoxAsync(string.Format(
@@ -83,6 +79,10 @@ namespace ID3renamer.Writing.Features.FreeDB
 				// File reading fills the first half of the progress bar, from 0 to 50 percent.
 				progress.Report(new WorkingUnitProgress(lcnt * 100d / files.Length / 2d));
 			})).ConfigureAwait(false);
+
+			// Each track starts where the tracks before it in file order end.
+			for (int i = 1; i < files.Length; i++)
+				offsets[i] = offsets[i - 1] + frames[i - 1];
 
 			//LET'S SEE THE RESULTS !
 			progress.Report(new WorkingUnitProgress(67));
@@ -101,10 +101,15 @@ namespace ID3renamer.Writing.Features.FreeDB
 				if (tuple.Item1) {
 					Result = new List<AlbumBasicInfo>();
 					var regex = new Regex("([^ ]*) ([^ ]*) (.+)");
+					// An exact match (200) is the status line itself, "200 categ discid title";
+					// close or several matches (210, 211) come on the lines between the status
+					// line and the closing ".".
+					var lines = tuple.Item2[0].StartsWith("200 ") ? new[] { tuple.Item2[0].Substring(4) }
+						: tuple.Item2.Skip(1).Take(tuple.Item2.Length - 2);
 					// Each query match line is split into category, disc id and title, which is
 					// the form the detail request needs later.
-					for (int i = 1; i < tuple.Item2.Length - 1; i++) {
-						Match match = regex.Match(tuple.Item2[i]);
+					foreach (string line in lines) {
+						Match match = regex.Match(line);
 						Result.Add(new AlbumBasicInfo(match.Groups[1].Value,
 							match.Groups[2].Value, match.Groups[3].Value));
 					}

@@ -4,11 +4,15 @@ using System.Text;
 using System.IO;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
+using System.Threading.Tasks;
 
-namespace ID3renamer.TagClasses
+namespace ID3renamer.Core
 {
-    class ID3v2
+    internal class ID3v2
     {
+        public static readonly Encoding ISOEncoding = Encoding.GetEncoding("ISO-8859-1");
+        public static readonly Encoding UTF8Encoding = new System.Text.UTF8Encoding(false);
+
         const Int32 MaxTagSizeForSaving = 4 * 1024;
         const String ID3v2ID = "ID3";
         const Byte TagHeaderLength = 10;
@@ -19,15 +23,16 @@ namespace ID3renamer.TagClasses
         const Byte Version2_3 = 3;
         const Byte Version2_4 = 4;
         const Byte FooterMask = 16;
-        const Byte DefaultEncoding = 0;
 
         private TagInfo2 _tagInfo;
+        private ID3v2Configuration _configuration;
         private FramesDictionary _frames;
         private Dictionary<String, String> _frames2to3 = new Dictionary<String, String>(62);
         private Dictionary<String, String> _frames4to3 = new Dictionary<String, String>(6);
 
-        public ID3v2()
+        public ID3v2(ID3v2Configuration configuration)
         {
+            _configuration = configuration;
             _tagInfo = new TagInfo2();
             _frames = new FramesDictionary();
             FillConversionFrames();
@@ -64,7 +69,22 @@ namespace ID3renamer.TagClasses
             return headerRead;
         }
 
-        public Boolean SaveToFile(String fileName)
+        public Task<Boolean> SaveToFileAsync(String fileName)
+        {
+            return Task.Run(() => SaveToFile(fileName));
+        }
+
+        public Task<Boolean> RemoveFromFileAsync(String fileName)
+        {
+            return Task.Run(() => RemoveFromFile(fileName));
+        }
+
+        public void RemoveAllFrames()
+        {
+            _frames.Clear();
+        }
+
+        private Boolean SaveToFile(String fileName)
         {
             Boolean needRewrite;
             List<Byte> headerBytes = new List<Byte>();
@@ -92,7 +112,7 @@ namespace ID3renamer.TagClasses
             return success;
         }
 
-        public Boolean RemoveFromFile(String fileName)
+        private Boolean RemoveFromFile(String fileName)
         {
             if (RebuildFile(fileName, new Byte[0]))
             {
@@ -114,7 +134,7 @@ namespace ID3renamer.TagClasses
             foreach (var item in _frames.Values)
             {
                 dataSize += item.FrameData.BinaryContent.Length;
-                dataSize += (Frame34HeaderLength + 1); //Frame header + encoding
+                dataSize += Frame34HeaderLength + (item.FrameEncoding != null ? 1 : 0); //Frame header + encoding of text frames
             }
 
             if (tagInfo.Exists && tagInfo.TagSize >= dataSize)
@@ -144,9 +164,10 @@ namespace ID3renamer.TagClasses
             foreach (Frame item in _frames.Values)
             {
                 headerByte.AddRange(Encoding.ASCII.GetBytes(item.FrameHeader.ID));
-                headerByte.AddRange(WriteInt32(item.FrameData.BinaryContent.Length + 1));
+                headerByte.AddRange(WriteInt32(item.FrameData.BinaryContent.Length + (item.FrameEncoding != null ? 1 : 0)));
                 headerByte.AddRange(new Byte[2]);
-                headerByte.Add(GetFrameEncodingNumber(item.FrameEncoding));
+                if (item.FrameEncoding != null)
+                    headerByte.Add(GetFrameEncodingNumber(item.FrameEncoding));
                 headerByte.AddRange(item.FrameData.BinaryContent);
             }
             headerByte.AddRange(new byte[paddingSize]);
@@ -156,7 +177,6 @@ namespace ID3renamer.TagClasses
         {
             if (data.Length == 0) throw new ID3v2InvalidFrameException("Frame has invalid length");
             Frame newFrame = new Frame();
-            newFrame.FrameEncoding = GetFrameEncoding(data[0]);
 
             switch (_tagInfo.Version)
             {
@@ -165,13 +185,11 @@ namespace ID3renamer.TagClasses
                         newFrame.FrameHeader.ID = _frames2to3[Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2] })];
                     else
                         newFrame.FrameHeader.ID = Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2] });
-                    newFrame.FrameData.BinaryContent = new Byte[data.Length - 1];
-                    Array.Copy(data, 1, newFrame.FrameData.BinaryContent, 0, data.Length - 1);
+                    newFrame.FrameData.BinaryContent = data;
                     break;
                 case Version2_3:
                     newFrame.FrameHeader.ID = Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2], header[3] });
-                    newFrame.FrameData.BinaryContent = new Byte[data.Length - 1];
-                    Array.Copy(data, 1, newFrame.FrameData.BinaryContent, 0, data.Length - 1);
+                    newFrame.FrameData.BinaryContent = data;
                     newFrame.FrameHeader.StatusFlags = header[8];
                     newFrame.FrameHeader.FormatFlags = header[9];
                     break;
@@ -181,11 +199,17 @@ namespace ID3renamer.TagClasses
                     else
                         newFrame.FrameHeader.ID = Encoding.ASCII.GetString(new Byte[] { header[0], header[1], header[2], header[3] });
 
-                    newFrame.FrameData.BinaryContent = new Byte[data.Length - 1];
-                    Array.Copy(data, 1, newFrame.FrameData.BinaryContent, 0, data.Length - 1);
+                    newFrame.FrameData.BinaryContent = data;
                     newFrame.FrameHeader.StatusFlags = header[8];
                     newFrame.FrameHeader.FormatFlags = header[9];
                     break;
+            }
+
+            // Only text frames start with an encoding byte; other frames are kept as they are
+            if (newFrame.FrameHeader.ID.StartsWith("T") || newFrame.FrameHeader.ID == Frame.CommentFrameID || newFrame.FrameHeader.ID == Frame.LinkFrameID)
+            {
+                newFrame.FrameEncoding = GetFrameEncoding(data[0]);
+                newFrame.FrameData.BinaryContent = data.Skip(1).ToArray();
             }
 
             if (!_frames.ContainsKey(newFrame.FrameHeader.ID))
@@ -199,25 +223,23 @@ namespace ID3renamer.TagClasses
             switch (frameEncoding)
             {
                 case 0x00:
-                    return Encoding.Default; //ISO-8859-1 -> system defined ANSI code page
+                    return ISOEncoding; //ISO-8859-1
                 case 0x01:
-                    return Encoding.GetEncoding("UTF-16"); //UTF-16 plus BOM
+                    return new UnicodeEncoding(false, true); //UTF-16 plus BOM
                 case 0x02:
-                    return Encoding.GetEncoding("UTF-16BE"); //UTF-16 without BOM
+                    return new UnicodeEncoding(true, false); //UTF-16BE without BOM
                 case 0x03:
-                    return Encoding.UTF8; //UTF-8
+                    return UTF8Encoding; //UTF-8 without BOM
             }
-            return Encoding.Default;
+            return ISOEncoding;
         }
 
         private byte GetFrameEncodingNumber(Encoding frameEncoding)
         {
-            if (frameEncoding == Encoding.UTF8)
+            if (frameEncoding.CodePage == UTF8Encoding.CodePage)
                 return 3;
-            if (frameEncoding == Encoding.GetEncoding("UTF-16BE"))
-                return 2;
-            if (frameEncoding == Encoding.GetEncoding("UTF-16"))
-                return 1;
+            if (frameEncoding is UnicodeEncoding)
+                return (Byte)(frameEncoding.GetPreamble().Length > 0 ? 1 : 2);
             return 0;
         }
 
@@ -279,12 +301,12 @@ namespace ID3renamer.TagClasses
 
         private Int32 ReadInt32(Byte[] buffer)
         {
-            return BitConverter.ToInt32(buffer.Reverse().ToArray(), 0);
+            return BitConverter.ToInt32(Enumerable.Reverse(buffer).ToArray(), 0);
         }
 
         private Byte[] WriteInt32(Int32 n)
         {
-            return BitConverter.GetBytes(n).Reverse().ToArray();
+            return Enumerable.Reverse(BitConverter.GetBytes(n)).ToArray();
         }
 
         private void ReadFrames34(String fileName)
@@ -483,32 +505,32 @@ namespace ID3renamer.TagClasses
 
         public String Title
         {
-            get { return _frames.GetTextValueOrEmpty("TIT2"); }
-            set { _frames.InsertTextValue("TIT2", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.TitleFrameID); }
+            set { _frames.InsertTextValue(Frame.TitleFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
         public String Artist
         {
-            get { return _frames.GetTextValueOrEmpty("TPE1"); }
-            set { _frames.InsertTextValue("TPE1", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.ArtistFrameID); }
+            set { _frames.InsertTextValue(Frame.ArtistFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
         public String Album
         {
-            get { return _frames.GetTextValueOrEmpty("TALB"); }
-            set { _frames.InsertTextValue("TALB", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.AlbumFrameID); }
+            set { _frames.InsertTextValue(Frame.AlbumFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
         public String Track
         {
-            get { return _frames.GetTextValueOrEmpty("TRCK"); }
-            set { _frames.InsertTextValue("TRCK", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.TrackFrameID); }
+            set { _frames.InsertTextValue(Frame.TrackFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
         public String Year
         {
-            get { return _frames.GetTextValueOrEmpty("TYER"); }
-            set { _frames.InsertTextValue("TYER", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.YearFrameID); }
+            set { _frames.InsertTextValue(Frame.YearFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
         // As specified by id3, id3v1 genres are also supported, so removing them
@@ -518,63 +540,92 @@ namespace ID3renamer.TagClasses
             get
             {
                 Regex regex = new Regex(@"(\(\d+\))*(.*)", RegexOptions.Compiled);
-                var groupCollection = regex.Match(_frames.GetTextValueOrEmpty("TCON")).Groups;
+                var groupCollection = regex.Match(_frames.GetTextValueOrEmpty(Frame.GenreFrameID)).Groups;
                 return groupCollection[2].Value;
             }
-            set { _frames.InsertTextValue("TCON", value, GetFrameEncoding(DefaultEncoding)); }
+            set { _frames.InsertTextValue(Frame.GenreFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
+        // COMM: encoding, 3-byte language, description, text
         public String Comment
         {
-            get
-            {
-                String comment = _frames.GetTextValueOrEmpty("COMM").SafeSubstring(3);
-                return comment.TrimStart('\0');
-            }
+            get { return GetTextAfterDescription(Frame.CommentFrameID, 3, null); }
             set
             {
-                _frames.InsertTextValue("COMM", value, GetFrameEncoding(DefaultEncoding));
-                if (GetFrameEncodingNumber(_frames["COMM"].FrameEncoding) == 0x00)
-                    _frames.InsertTextValue("COMM", "eng" + '\0' + value, GetFrameEncoding(DefaultEncoding));
-                else
-                    _frames.InsertTextValue("COMM", "eng" + '\0' + '\0' + value, GetFrameEncoding(DefaultEncoding));
+                // made anew so that language and empty description ("eng", "\0") are written in an ASCII-compatible encoding
+                _frames.Remove(Frame.CommentFrameID);
+                _frames.InsertTextValue(Frame.CommentFrameID, "eng\0", value, _configuration.DefaultNewFrameEncoding);
             }
         }
 
         public String Composer
         {
-            get { return _frames.GetTextValueOrEmpty("TCOM"); }
-            set { _frames.InsertTextValue("TCOM", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.ComposerFrameID); }
+            set { _frames.InsertTextValue(Frame.ComposerFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
         public String Encoder
         {
-            get { return _frames.GetTextValueOrEmpty("TENC"); }
-            set { _frames.InsertTextValue("TENC", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.EncoderFrameID); }
+            set { _frames.InsertTextValue(Frame.EncoderFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
         public String Copyright
         {
-            get { return _frames.GetTextValueOrEmpty("TCOP"); }
-            set { _frames.InsertTextValue("TCOP", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.CopyrightFrameID); }
+            set { _frames.InsertTextValue(Frame.CopyrightFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
         public String Language
         {
-            get { return _frames.GetTextValueOrEmpty("TLAN"); }
-            set { _frames.InsertTextValue("TLAN", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.LanguageFrameID); }
+            set { _frames.InsertTextValue(Frame.LanguageFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
         }
 
+        // WXXX: encoding, description, URL (always ISO-8859-1)
         public String Link
         {
-            get { return _frames.GetTextValueOrEmpty("WXXX"); }
-            set { _frames.InsertTextValue("WXXX", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return GetTextAfterDescription(Frame.LinkFrameID, 0, ISOEncoding); }
+            set
+            {
+                _frames.Remove(Frame.LinkFrameID);
+                _frames.InsertTextValue(Frame.LinkFrameID, "\0", value, ISOEncoding);
+            }
         }
 
         public String DiscNumber
         {
-            get { return _frames.GetTextValueOrEmpty("TPOS"); }
-            set { _frames.InsertTextValue("TPOS", value, GetFrameEncoding(DefaultEncoding)); }
+            get { return _frames.GetTextValueOrEmpty(Frame.DiscNumberFrameID); }
+            set { _frames.InsertTextValue(Frame.DiscNumberFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
+        }
+
+        public String AlbumArtist
+        {
+            get { return _frames.GetTextValueOrEmpty(Frame.AlbumArtistFrameID); }
+            set { _frames.InsertTextValue(Frame.AlbumArtistFrameID, String.Empty, value, _configuration.DefaultNewFrameEncoding); }
+        }
+
+        public String TrackTrack { get { return Track.Split('/')[0]; } }
+        public String TrackTotal { get { return Track.Split('/').ElementAtOrDefault(1) ?? String.Empty; } }
+        public String DiscNumberDiscNumber { get { return DiscNumber.Split('/')[0]; } }
+        public String DiscNumberTotal { get { return DiscNumber.Split('/').ElementAtOrDefault(1) ?? String.Empty; } }
+
+        /// <summary>
+        /// Text of a frame whose text follows a terminated description (starting at descriptionStart);
+        /// textEncoding null means the frame's own encoding.
+        /// </summary>
+        private String GetTextAfterDescription(String id, Int32 descriptionStart, Encoding textEncoding)
+        {
+            if (!_frames.ContainsKey(id))
+                return String.Empty;
+            Frame frame = _frames[id];
+            Byte[] content = frame.FrameData.BinaryContent;
+            Int32 step = frame.FrameEncoding is UnicodeEncoding ? 2 : 1;
+            Int32 textStart = descriptionStart;
+            while (textStart + step <= content.Length && (content[textStart] != 0 || content[textStart + step - 1] != 0))
+                textStart += step;
+            textStart = Math.Min(textStart + step, content.Length);
+            return FramesDictionary.DecodeText(textEncoding ?? frame.FrameEncoding, content, textStart, content.Length - textStart);
         }
 
         private void FillConversionFrames()
@@ -649,7 +700,28 @@ namespace ID3renamer.TagClasses
             _frames4to3.Add("TIPL", "IPLS");
             _frames4to3.Add("RVA2", "RVAD");
             _frames4to3.Add("TDOR", "TORY");
-            _frames4to3.Add("TDRC", "TRDA");
+            _frames4to3.Add("TDRC", "TYER");
         }
+    }
+
+    /// <summary>
+    /// ID3v2 fields; the values are the slots of FieldsTextsAndUsage.
+    /// </summary>
+    internal enum ID3v2Field
+    {
+        Artist = 0,
+        Album = 1,
+        Title = 2,
+        Track = 3,
+        Year = 4,
+        Genre = 5,
+        Comment = 6,
+        Composer = 7,
+        Copyright = 8,
+        Link = 9,
+        Language = 10,
+        Encoder = 11,
+        DiscNumber = 12,
+        AlbumArtist = 13
     }
 }

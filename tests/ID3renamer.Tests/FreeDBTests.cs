@@ -1,0 +1,125 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using ID3renamer.Common;
+using ID3renamer.Writing.Features.FreeDB;
+using Xunit;
+using Core = ID3renamer.Core;
+
+namespace ID3renamer.Tests
+{
+    /// <summary>
+    /// FreeDB searching as FreeDBSearchingForm runs it (LoadAlbums, LoadAlbumDetail or
+    /// LoadAlbumDetailFromFile, WriteInfoFromFreeDBToFiles), against the stand-in stubs/server.py,
+    /// whose discs are stubs/freedb/CATEGORY/DISCID. Frame counts of 81, 120 and 160 (about 2.1,
+    /// 3.1 and 4.2 seconds) make the offsets of the rock disc, 0, 159 and 395.
+    /// </summary>
+    public class FreeDBTests : IDisposable
+    {
+        private readonly string _folder = TestMp3.NewFolder();
+        private readonly string _stubs;
+        private readonly Process _server;
+        private readonly string _address;
+        private readonly Core.MP3FileConfiguration _mp3Config = new Core.MP3FileConfiguration { ID3v2Configuration = Core.ID3v2Configuration.Create(false) };
+
+        private class Answers : IMessageBoxes
+        {
+            public Task ErrorBoxAsync(string s, params object[] args) => Task.CompletedTask;
+            public Task InfoBoxAsync(string s, params object[] args) => Task.CompletedTask;
+            public Task<bool> QuestionBoxAsync(string s, params object[] args) => Task.FromResult(true);
+        }
+
+        public FreeDBTests()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            _address = $"127.0.0.1:{port}";
+            var dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "stubs", "server.py")))
+                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
+            _stubs = Path.Combine(dir, "stubs");
+            _server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(_stubs, "server.py")}\" {port}") { UseShellExecute = false, RedirectStandardError = true });
+            _server.BeginErrorReadLine();
+            for (int i = 0; ; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) when (i < 100) { Thread.Sleep(100); }
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!_server.HasExited) _server.Kill();
+            _server.WaitForExit();
+            Directory.Delete(_folder, true);
+        }
+
+        private async Task<LoadAlbums> Search(string server, params int[] frames)
+        {
+            for (int i = 0; i < frames.Length; i++)
+                TestMp3.Create(Path.Combine(_folder, $"{i + 1:00}.mp3"), frames[i]);
+            var loadAlbums = new LoadAlbums(_mp3Config, new LoadAlbumsConfiguration(new Answers(), server, _folder, false, false));
+            await loadAlbums.ExecuteAsync(new Progress<WorkingUnitProgress>());
+            return loadAlbums;
+        }
+
+        [Fact]
+        public async Task SearchPickAndWriteFillsFilesInOrder()
+        {
+            var album = Assert.Single((await Search(_address, 81, 120, 160)).Result);
+            Assert.Equal(("rock", "07000903", "The Loopbacks / Offset Songs"), (album.Category, album.DiscId, album.Title));
+
+            var detail = new LoadAlbumDetail(new LoadAlbumDetailConfiguration(_address, album.Category, album.DiscId));
+            await detail.ExecuteAsync(new Progress<WorkingUnitProgress>());
+            var fields = new FieldsTextsAndUsage();
+            for (int i = 0; i <= 6; i++) fields[i] = string.Empty;
+            await new WriteInfoFromFreeDBToFiles(_mp3Config, new WriteInfoFromFreeDBToFilesConfiguration(new Answers(),
+                _folder, false, TagsUsage.All, false, false, fields, detail.AlbumInfo)).ExecuteAsync(new Progress<WorkingUnitProgress>());
+
+            var files = await Task.WhenAll(Enumerable.Range(1, 3).Select(i => Core.MP3File.ReadFromFileAsync(Path.Combine(_folder, $"{i:00}.mp3"), _mp3Config)));
+            Assert.Equal(new[] { "First Frame", "Second Sector", "Third Track" }, files.Select(f => f.ID3v2.Title));
+            Assert.Equal(new[] { "The Loopbacks", "Guest Singer", "The Loopbacks" }, files.Select(f => f.ID3v1.Artist));
+            Assert.Equal(new[] { "Opening", "Sung by a guest, in one take", "" }, files.Select(f => f.ID3v2.Comment));
+            Assert.Equal(new[] { "1", "2", "3" }, files.Select(f => f.ID3v2.Track));
+            Assert.All(files, f => Assert.Equal(("Offset Songs", "2003", "Rock"), (f.ID3v1.Album, f.ID3v2.Year, f.ID3v1.GenreName)));
+        }
+
+        [Theory]
+        [InlineData(new[] { 81, 81, 81, 81 }, "Delta Sampler / Four Blue Minutes|Quartet of Four / Short Standards")]
+        [InlineData(new[] { 81, 120 }, "")]
+        public async Task SearchListsCloseMatchesOrNothing(int[] frames, string titles)
+        {
+            Assert.Equal(titles, string.Join("|", (await Search(_address, frames)).Result.Select(a => a.Title)));
+        }
+
+        [Fact]
+        public async Task FailedRequestsGiveNullNotEmpty()
+        {
+            var detail = new LoadAlbumDetail(new LoadAlbumDetailConfiguration(_address, "rock", "0000ffff"));
+            await detail.ExecuteAsync(new Progress<WorkingUnitProgress>());
+            Assert.Null(detail.AlbumInfo);
+            _server.Kill();
+            _server.WaitForExit();
+            Assert.Null((await Search(_address, 81)).Result);
+        }
+
+        [Fact]
+        public async Task FromFileReadsStoredRecord()
+        {
+            var load = new LoadAlbumDetailFromFile(new LoadAlbumDetailFromFileConfiguration(Path.Combine(_stubs, "freedb", "rock", "07000903")));
+            await load.ExecuteAsync(new Progress<WorkingUnitProgress>());
+            var info = load.AlbumInfo;
+            Assert.Equal(("The Loopbacks", "Offset Songs", "2003", "Rock"), (info.Artist, info.AlbumName, info.Year, info.Genre));
+            Assert.Equal(new[] { "First Frame", "Second Sector", "Third Track" }, info.Titles);
+            Assert.Equal("Guest Singer", info.GetTrackArtistOrAlbumArtist(1));
+            Assert.Equal("The Loopbacks", info.GetTrackArtistOrAlbumArtist(5));
+        }
+    }
+}
