@@ -25,7 +25,8 @@ namespace ID3renamer.Net
             // Timeout applies to synchronous requests on HttpWebRequest; TotalMilliseconds
             // truncates toward zero.
             request.Timeout = (int) Timeout.TotalMilliseconds;
-            request.ContentType = ContentType;
+            // A null ContentType keeps the type WebClient set for posted form values.
+            if (ContentType != null) request.ContentType = ContentType;
             request.UserAgent = $"ID3 renamer v{AssemblyInfo.VersionVersion.ToString(3)}";
             return request;
         }

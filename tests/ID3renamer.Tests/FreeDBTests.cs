@@ -1,10 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Threading.Tasks;
 using ID3renamer.Common;
 using ID3renamer.Writing.Features.FreeDB;
@@ -19,12 +15,11 @@ namespace ID3renamer.Tests
     /// whose discs are stubs/freedb/CATEGORY/DISCID. Frame counts of 81, 120 and 160 (about 2.1,
     /// 3.1 and 4.2 seconds) make the offsets of the rock disc, 0, 159 and 395.
     /// </summary>
+    [Collection("stand-in")]
     public class FreeDBTests : IDisposable
     {
         private readonly string _folder = TestMp3.NewFolder();
-        private readonly string _stubs;
-        private readonly Process _server;
-        private readonly string _address;
+        private readonly string _address = $"127.0.0.1:{StandInServer.Start()}";
         private readonly Core.MP3FileConfiguration _mp3Config = new Core.MP3FileConfiguration { ID3v2Configuration = Core.ID3v2Configuration.Create(false) };
 
         private class Answers : IMessageBoxes
@@ -34,30 +29,8 @@ namespace ID3renamer.Tests
             public Task<bool> QuestionBoxAsync(string s, params object[] args) => Task.FromResult(true);
         }
 
-        public FreeDBTests()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            _address = $"127.0.0.1:{port}";
-            var dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "server.py")))
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            _stubs = Path.Combine(dir, "stubs");
-            _server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(_stubs, "server.py")}\" {port}") { UseShellExecute = false, RedirectStandardError = true });
-            _server.BeginErrorReadLine();
-            for (int i = 0; ; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) break; }
-                catch (SocketException) when (i < 100) { Thread.Sleep(100); }
-            }
-        }
-
         public void Dispose()
         {
-            if (!_server.HasExited) _server.Kill();
-            _server.WaitForExit();
             Directory.Delete(_folder, true);
         }
 
@@ -105,15 +78,13 @@ namespace ID3renamer.Tests
             var detail = new LoadAlbumDetail(new LoadAlbumDetailConfiguration(_address, "rock", "0000ffff"));
             await detail.ExecuteAsync(new Progress<WorkingUnitProgress>());
             Assert.Null(detail.AlbumInfo);
-            _server.Kill();
-            _server.WaitForExit();
-            Assert.Null((await Search(_address, 81)).Result);
+            Assert.Null((await Search($"127.0.0.1:{StandInServer.FreePort()}", 81)).Result);
         }
 
         [Fact]
         public async Task FromFileReadsStoredRecord()
         {
-            var load = new LoadAlbumDetailFromFile(new LoadAlbumDetailFromFileConfiguration(Path.Combine(_stubs, "freedb", "rock", "07000903")));
+            var load = new LoadAlbumDetailFromFile(new LoadAlbumDetailFromFileConfiguration(Path.Combine(StandInServer.StubsFolder, "freedb", "rock", "07000903")));
             await load.ExecuteAsync(new Progress<WorkingUnitProgress>());
             var info = load.AlbumInfo;
             Assert.Equal(("The Loopbacks", "Offset Songs", "2003", "Rock"), (info.Artist, info.AlbumName, info.Year, info.Genre));

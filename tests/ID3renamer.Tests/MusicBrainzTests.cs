@@ -18,6 +18,7 @@ namespace ID3renamer.Tests
     /// MusicBrainz searching (job 18) as MusicBrainzSearchingForm runs it, against the stand-in
     /// reached through http_proxy like the program's start does.
     /// </summary>
+    [Collection("stand-in")]
     public class MusicBrainzTests
     {
         private static readonly MP3FileConfiguration Mp3Config = UserConfig.Default.MP3FileConfiguration;
@@ -124,50 +125,6 @@ namespace ID3renamer.Tests
             public Task InfoBoxAsync(string s, params object[] args) => Task.CompletedTask;
 
             public Task<bool> QuestionBoxAsync(string s, params object[] args) => Task.FromResult(true);
-        }
-    }
-
-    /// <summary>
-    /// One stubs/server.py for the whole test run, on a free loopback port; http_proxy points the
-    /// addresses fixed in code at it, as for the program's start. Set before the first request,
-    /// since the default proxy is read from the environment once.
-    /// </summary>
-    internal static class StandInServer
-    {
-        private static readonly Lazy<int> Port = new Lazy<int>(StartServer, LazyThreadSafetyMode.ExecutionAndPublication);
-
-        public static int Start() => Port.Value;
-
-        private static int StartServer()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "stubs", "server.py")))
-                dir = dir.Parent;
-            // The test host is ended without notice, so a shell stops the server once it is gone.
-            Process.Start(new ProcessStartInfo("sh", $"-c \"python3 server.py {port} & while kill -0 {Process.GetCurrentProcess().Id}; do sleep 1; done; kill $!\"")
-            {
-                WorkingDirectory = Path.Combine(dir.FullName, "stubs"),
-                UseShellExecute = false,
-            });
-
-            for (int i = 0; ; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", port)) break;
-                }
-                catch (SocketException) when (i < 100)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            Environment.SetEnvironmentVariable("http_proxy", $"http://127.0.0.1:{port}");
-            return port;
         }
     }
 }

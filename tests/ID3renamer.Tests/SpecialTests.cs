@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Xml.Linq;
@@ -45,8 +46,8 @@ namespace ID3renamer.Tests
             Assert.Equal(paths, lines.Where(l => !l.StartsWith("#")));
             if (extended)
             {
-                var title = new[] { "Charlie", "Alpha", "Bravo" }["abc".IndexOf(Path.GetFileName(paths[0])[0])];
-                Assert.Equal(new[] { "#EXTM3U", "#EXTINF:" + (int)TestMp3.DurationOf(40).TotalSeconds + ",Art - " + title }, lines.Take(2));
+                var titles = new Dictionary<string, string> { { "a.mp3", "Charlie" }, { "b.mp3", "Alpha" }, { "c.mp3", "Bravo" } };
+                Assert.Equal(new[] { "#EXTM3U", "#EXTINF:" + (int)TestMp3.DurationOf(40).TotalSeconds + ",Art - " + titles[Path.GetFileName(paths[0])] }, lines.Take(2));
             }
         }
 
