@@ -4,9 +4,9 @@ using System.Threading.Tasks;
 namespace ID3renamer.Writing
 {
     /// <summary>
-    /// Writes the checked fields like BasicWriting, but a checked title gets the line of the text
-    /// file at the file's place in the sorted file order; files past the last line keep the typed
-    /// title.
+    /// Writes the checked fields like BasicWriting and then, as the menu item says ("... and title
+    /// from file"), the title: the line of the text file at the file's place in the sorted file
+    /// order. Files past the last line get no title from the text file.
     /// </summary>
     internal class BasicWritingTitleFromFile : BasicWriting
     {
@@ -28,13 +28,13 @@ namespace ID3renamer.Writing
         protected override void FillTag1(Core.MP3File fileInfo, string fileName, int loopCounter)
         {
             base.FillTag1(fileInfo, fileName, loopCounter);
-            if (WritingConfiguration.FieldsTextsAndUsage[2] != null && loopCounter <= _titles.Length)
+            if (loopCounter <= _titles.Length)
                 fileInfo.ID3v1.Title = _titles[loopCounter - 1];
         }
         protected override void FillTag2(Core.MP3File fileInfo, string fileName, int loopCounter)
         {
             base.FillTag2(fileInfo, fileName, loopCounter);
-            if (WritingConfiguration.FieldsTextsAndUsage[2] != null && loopCounter <= _titles.Length)
+            if (loopCounter <= _titles.Length)
                 fileInfo.ID3v2.Title = _titles[loopCounter - 1];
         }
     }

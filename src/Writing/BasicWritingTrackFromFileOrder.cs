@@ -1,8 +1,8 @@
 namespace ID3renamer.Writing
 {
     /// <summary>
-    /// Writes the checked fields like BasicWriting, but a checked track gets the file's place in
-    /// the sorted file order (1..n) instead of the typed text.
+    /// Writes the checked fields like BasicWriting and then, as the menu item says ("... and track
+    /// from file-order"), the track: the file's place in the sorted file order (1..n).
     /// </summary>
     internal class BasicWritingTrackFromFileOrder : BasicWriting
     {
@@ -14,14 +14,12 @@ namespace ID3renamer.Writing
         protected override void FillTag1(Core.MP3File fileInfo, string fileName, int loopCounter)
         {
             base.FillTag1(fileInfo, fileName, loopCounter);
-            if (WritingConfiguration.FieldsTextsAndUsage[3] != null)
-                fileInfo.ID3v1.Track = Core.ID3v1.ParseTrack(loopCounter.ToString(), 0);
+            fileInfo.ID3v1.Track = Core.ID3v1.ParseTrack(loopCounter.ToString(), 0);
         }
         protected override void FillTag2(Core.MP3File fileInfo, string fileName, int loopCounter)
         {
             base.FillTag2(fileInfo, fileName, loopCounter);
-            if (WritingConfiguration.FieldsTextsAndUsage[3] != null)
-                fileInfo.ID3v2.Track = loopCounter.ToString();
+            fileInfo.ID3v2.Track = loopCounter.ToString();
         }
     }
 }

@@ -52,13 +52,13 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
-        public void TrackFromFileOrder_NumbersFilesInSortedOrder()
+        public void TrackFromFileOrder_NumbersFilesInSortedOrder_EvenWithTrackUnchecked()
         {
             var dir = TestMp3.NewFolder();
             Mp3s(dir, "c", "a", "b");
 
             Run(new BasicWritingTrackFromFileOrder(Mp3Config, new BasicWritingTrackFromFileOrderConfiguration(new Boxes(), dir, false, TagsUsage.All, false, false,
-                Fields((F.Track, "9"), (F.Album, "X")))));
+                Fields((F.Album, "X")))));
 
             var files = new[] { "a", "b", "c" }.Select(n => Read(Path.Combine(dir, n + ".mp3"))).ToArray();
             Assert.Equal(new[] { "1", "2", "3" }, files.Select(f => f.ID3v2.Track));
@@ -67,18 +67,20 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
-        public void TitleFromFile_TakesLinesInFileOrder_AndKeepsTypedTitlePastTheLastLine()
+        public void TitleFromFile_TakesLinesInFileOrder_EvenWithTitleUnchecked()
         {
             var dir = TestMp3.NewFolder();
-            var files = Mp3s(dir, "a", "b", "c");
+            var files = Mp3s(dir, "a", "b");
+            files = files.Append(Tagged(Path.Combine(dir, "c.mp3"), t => t.Title = "Kept", t => t.Title = "Kept")).ToArray();
             var lines = Path.Combine(dir, "titles.txt");
             File.WriteAllLines(lines, new[] { "First", "Second" });
 
             Run(new BasicWritingTitleFromFile(Mp3Config, new BasicWritingTitleFromFileConfiguration(new Boxes(), dir, false, TagsUsage.All, false, false,
-                Fields((F.Title, "Typed")), lines)));
+                Fields((F.Artist, "A")), lines)));
 
-            Assert.Equal(new[] { "First", "Second", "Typed" }, files.Select(f => Read(f).ID3v2.Title));
-            Assert.Equal(new[] { "First", "Second", "Typed" }, files.Select(f => Read(f).ID3v1.Title));
+            Assert.Equal(new[] { "First", "Second", "Kept" }, files.Select(f => Read(f).ID3v2.Title));
+            Assert.Equal(new[] { "First", "Second", "Kept" }, files.Select(f => Read(f).ID3v1.Title));
+            Assert.All(files, f => Assert.Equal("A", Read(f).ID3v2.Artist));
         }
 
         [Fact]
