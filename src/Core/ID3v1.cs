@@ -69,13 +69,13 @@ namespace ID3renamer.Core
             try
             {
                 Byte[] tag = new Byte[TagLength];
-                using (Stream inputStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
+                using (FileStream inputStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     _tagInfo.Exists = false;
-                    if (inputStream.Length < TagLength)
+                    if (!HasTag(inputStream))
                         return true;
                     inputStream.Seek(-TagLength, SeekOrigin.End);
-                    if (inputStream.Read(tag, 0, TagLength) < TagLength || TagEncoding.GetString(tag, 0, 3) != ID3v1ID)
+                    if (inputStream.Read(tag, 0, TagLength) < TagLength)
                         return true;
                 }
                 _tagInfo.Exists = true;

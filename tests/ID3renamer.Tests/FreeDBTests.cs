@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using ID3renamer.Common;
 using ID3renamer.Writing.Features.FreeDB;
 using Xunit;
+using static ID3renamer.Tests.RenamingTests;
 using Core = ID3renamer.Core;
 
 namespace ID3renamer.Tests
@@ -20,14 +21,6 @@ namespace ID3renamer.Tests
     {
         private readonly string _folder = TestMp3.NewFolder();
         private readonly string _address = $"127.0.0.1:{StandInServer.Start()}";
-        private readonly Core.MP3FileConfiguration _mp3Config = new Core.MP3FileConfiguration { ID3v2Configuration = Core.ID3v2Configuration.Create(false) };
-
-        private class Answers : IMessageBoxes
-        {
-            public Task ErrorBoxAsync(string s, params object[] args) => Task.CompletedTask;
-            public Task InfoBoxAsync(string s, params object[] args) => Task.CompletedTask;
-            public Task<bool> QuestionBoxAsync(string s, params object[] args) => Task.FromResult(true);
-        }
 
         public void Dispose()
         {
@@ -38,7 +31,7 @@ namespace ID3renamer.Tests
         {
             for (int i = 0; i < frames.Length; i++)
                 TestMp3.Create(Path.Combine(_folder, $"{i + 1:00}.mp3"), frames[i]);
-            var loadAlbums = new LoadAlbums(_mp3Config, new LoadAlbumsConfiguration(new Answers(), server, _folder, false, false));
+            var loadAlbums = new LoadAlbums(Mp3Config, new LoadAlbumsConfiguration(new Boxes(), server, _folder, false, false));
             await loadAlbums.ExecuteAsync(new Progress<WorkingUnitProgress>());
             return loadAlbums;
         }
@@ -53,10 +46,10 @@ namespace ID3renamer.Tests
             await detail.ExecuteAsync(new Progress<WorkingUnitProgress>());
             var fields = new FieldsTextsAndUsage();
             for (int i = 0; i <= 6; i++) fields[i] = string.Empty;
-            await new WriteInfoFromFreeDBToFiles(_mp3Config, new WriteInfoFromFreeDBToFilesConfiguration(new Answers(),
+            await new WriteInfoFromFreeDBToFiles(Mp3Config, new WriteInfoFromFreeDBToFilesConfiguration(new Boxes(),
                 _folder, false, TagsUsage.All, false, false, fields, detail.AlbumInfo)).ExecuteAsync(new Progress<WorkingUnitProgress>());
 
-            var files = await Task.WhenAll(Enumerable.Range(1, 3).Select(i => Core.MP3File.ReadFromFileAsync(Path.Combine(_folder, $"{i:00}.mp3"), _mp3Config)));
+            var files = await Task.WhenAll(Enumerable.Range(1, 3).Select(i => Core.MP3File.ReadFromFileAsync(Path.Combine(_folder, $"{i:00}.mp3"), Mp3Config)));
             Assert.Equal(new[] { "First Frame", "Second Sector", "Third Track" }, files.Select(f => f.ID3v2.Title));
             Assert.Equal(new[] { "The Loopbacks", "Guest Singer", "The Loopbacks" }, files.Select(f => f.ID3v1.Artist));
             Assert.Equal(new[] { "Opening", "Sung by a guest, in one take", "" }, files.Select(f => f.ID3v2.Comment));
