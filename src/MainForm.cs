@@ -231,7 +231,11 @@ namespace ID3renamer
 		}
 		private void OpenUrl(String path)
 		{
-			Process.Start(path);
+			// Mono can't shell-execute an address, so on Unix the desktop's opener gets it.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				Process.Start(new ProcessStartInfo("xdg-open", path) { UseShellExecute = false });
+			else
+				Process.Start(path);
 		}
 		private async Task PerformNewVersionCheckAsync(bool showMessageIfNoNewVersion, bool onBackground)
 		{

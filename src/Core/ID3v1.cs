@@ -166,22 +166,8 @@ namespace ID3renamer.Core
 
         private static void WriteField(Byte[] tag, Int32 offset, Int32 length, String value)
         {
-            Byte[] bytes = TagEncoding.GetBytes(value);
+            Byte[] bytes = TagEncoding.GetBytes(value ?? String.Empty);
             Array.Copy(bytes, 0, tag, offset, Math.Min(bytes.Length, length));
         }
-    }
-
-    /// <summary>
-    /// ID3v1 fields; the values are the slots of FieldsTextsAndUsage.
-    /// </summary>
-    internal enum ID3v1Field
-    {
-        Artist = 0,
-        Album = 1,
-        Title = 2,
-        Track = 3,
-        Year = 4,
-        Genre = 5,
-        Comment = 6
     }
 }

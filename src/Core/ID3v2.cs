@@ -84,7 +84,7 @@ namespace ID3renamer.Core
             _frames.Clear();
         }
 
-        private Boolean SaveToFile(String fileName)
+        public Boolean SaveToFile(String fileName)
         {
             Boolean needRewrite;
             List<Byte> headerBytes = new List<Byte>();
@@ -112,7 +112,7 @@ namespace ID3renamer.Core
             return success;
         }
 
-        private Boolean RemoveFromFile(String fileName)
+        public Boolean RemoveFromFile(String fileName)
         {
             if (RebuildFile(fileName, new Byte[0]))
             {
@@ -702,26 +702,5 @@ namespace ID3renamer.Core
             _frames4to3.Add("TDOR", "TORY");
             _frames4to3.Add("TDRC", "TYER");
         }
-    }
-
-    /// <summary>
-    /// ID3v2 fields; the values are the slots of FieldsTextsAndUsage.
-    /// </summary>
-    internal enum ID3v2Field
-    {
-        Artist = 0,
-        Album = 1,
-        Title = 2,
-        Track = 3,
-        Year = 4,
-        Genre = 5,
-        Comment = 6,
-        Composer = 7,
-        Copyright = 8,
-        Link = 9,
-        Language = 10,
-        Encoder = 11,
-        DiscNumber = 12,
-        AlbumArtist = 13
     }
 }

@@ -84,7 +84,7 @@ namespace ID3renamer.Core
             _duration = 0;
         }
 
-        private Boolean ReadFromFile(String fileName)
+        public Boolean ReadFromFile(String fileName)
         {
             Boolean success = true;
             success &= _v1.ReadFromFile(fileName);

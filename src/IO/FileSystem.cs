@@ -109,12 +109,11 @@ namespace ID3renamer.IO
 
         private static IEnumerable<string> FindMP3Files(string path, bool skipInaccessibleDirs)
         {
-            string withMaskAndDot = string.Format("*{0}", FullMP3FileExtension);
             try
             {
-                // The wildcard can also match longer extensions, so the result is filtered again
-                // by an exact, case-insensitive ".mp3" ending.
-                return Directory.EnumerateFiles(path, withMaskAndDot, SearchOption.TopDirectoryOnly).Where(f => IsMP3File(f));
+                // A "*.mp3" mask is case-sensitive under Mono, so every file is listed and the
+                // exact, case-insensitive ".mp3" ending decides.
+                return Directory.EnumerateFiles(path, "*", SearchOption.TopDirectoryOnly).Where(f => IsMP3File(f));
             }
             catch (UnauthorizedAccessException)
             {

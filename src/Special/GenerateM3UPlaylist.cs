@@ -188,9 +188,9 @@ namespace ID3renamer.Special
             try
             {
                 progress.Report(new WorkingUnitProgress((++cnt) * 100.0 / ((double)total)));
-                // M3U8 uses UTF-8 without a byte order mark. Otherwise the system ANSI code page
-                // is used, and characters outside that code page may not survive.
-                using (StreamWriter writer = new StreamWriter(Configuration.OutputFile, false, Configuration.PlaylistOptions.M3U8 ? EncodingUTF8 : Encoding.Default))
+                // M3U8 uses UTF-8 and M3U uses ISO-8859-1, both without a byte order mark;
+                // characters outside ISO-8859-1 do not survive in M3U.
+                using (StreamWriter writer = new StreamWriter(Configuration.OutputFile, false, Configuration.PlaylistOptions.M3U8 ? EncodingUTF8 : ID3v2.ISOEncoding))
                 {
                     writer.Write(builder.ToString());
                 }

@@ -36,6 +36,14 @@ namespace ID3renamer.Tests
             return loadAlbums;
         }
 
+        private async Task Write(AlbumDetailedInfo albumInfo)
+        {
+            var fields = new FieldsTextsAndUsage();
+            for (int i = 0; i <= 6; i++) fields[i] = string.Empty;
+            await new WriteInfoFromFreeDBToFiles(Mp3Config, new WriteInfoFromFreeDBToFilesConfiguration(new Boxes(),
+                _folder, false, TagsUsage.All, false, false, fields, albumInfo)).ExecuteAsync(new Progress<WorkingUnitProgress>());
+        }
+
         [Fact]
         public async Task SearchPickAndWriteFillsFilesInOrder()
         {
@@ -44,10 +52,7 @@ namespace ID3renamer.Tests
 
             var detail = new LoadAlbumDetail(new LoadAlbumDetailConfiguration(_address, album.Category, album.DiscId));
             await detail.ExecuteAsync(new Progress<WorkingUnitProgress>());
-            var fields = new FieldsTextsAndUsage();
-            for (int i = 0; i <= 6; i++) fields[i] = string.Empty;
-            await new WriteInfoFromFreeDBToFiles(Mp3Config, new WriteInfoFromFreeDBToFilesConfiguration(new Boxes(),
-                _folder, false, TagsUsage.All, false, false, fields, detail.AlbumInfo)).ExecuteAsync(new Progress<WorkingUnitProgress>());
+            await Write(detail.AlbumInfo);
 
             var files = await Task.WhenAll(Enumerable.Range(1, 3).Select(i => Core.MP3File.ReadFromFileAsync(Path.Combine(_folder, $"{i:00}.mp3"), Mp3Config)));
             Assert.Equal(new[] { "First Frame", "Second Sector", "Third Track" }, files.Select(f => f.ID3v2.Title));
@@ -75,15 +80,26 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
-        public async Task FromFileReadsStoredRecord()
+        public async Task FromFileReadsStoredRecord_AndWritesOneWithoutYearOrGenre()
         {
-            var load = new LoadAlbumDetailFromFile(new LoadAlbumDetailFromFileConfiguration(Path.Combine(StandInServer.StubsFolder, "freedb", "rock", "07000903")));
+            var stored = Path.Combine(StandInServer.StubsFolder, "freedb", "rock", "07000903");
+            var load = new LoadAlbumDetailFromFile(new LoadAlbumDetailFromFileConfiguration(stored));
             await load.ExecuteAsync(new Progress<WorkingUnitProgress>());
             var info = load.AlbumInfo;
             Assert.Equal(("The Loopbacks", "Offset Songs", "2003", "Rock"), (info.Artist, info.AlbumName, info.Year, info.Genre));
             Assert.Equal(new[] { "First Frame", "Second Sector", "Third Track" }, info.Titles);
             Assert.Equal("Guest Singer", info.GetTrackArtistOrAlbumArtist(1));
             Assert.Equal("The Loopbacks", info.GetTrackArtistOrAlbumArtist(5));
+
+            var record = Path.Combine(_folder, "record");
+            File.WriteAllLines(record, File.ReadAllLines(stored).Where(l => !l.StartsWith("DYEAR=") && !l.StartsWith("DGENRE=")));
+            load = new LoadAlbumDetailFromFile(new LoadAlbumDetailFromFileConfiguration(record));
+            await load.ExecuteAsync(new Progress<WorkingUnitProgress>());
+            var file = Path.Combine(_folder, "01.mp3");
+            TestMp3.Create(file);
+            await Write(load.AlbumInfo);
+            var mf = await Core.MP3File.ReadFromFileAsync(file, Mp3Config);
+            Assert.Equal(("First Frame", "First Frame", "", ""), (mf.ID3v1.Title, mf.ID3v2.Title, mf.ID3v1.Year, mf.ID3v2.Year));
         }
     }
 }

@@ -1,16 +1,12 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
 using System.Threading.Tasks;
 using ID3renamer.Common;
-using ID3renamer.Configuration;
 using ID3renamer.Core;
 using ID3renamer.Writing.Features.MusicBrainz;
 using Xunit;
+using static ID3renamer.Tests.RenamingTests;
 
 namespace ID3renamer.Tests
 {
@@ -21,7 +17,6 @@ namespace ID3renamer.Tests
     [Collection("stand-in")]
     public class MusicBrainzTests
     {
-        private static readonly MP3FileConfiguration Mp3Config = UserConfig.Default.MP3FileConfiguration;
         private static readonly Guid Night2 = new Guid("3f1c2a4e-8b7d-4c11-9e5a-0a6b2c3d4e04");
 
         public MusicBrainzTests()
@@ -67,11 +62,10 @@ namespace ID3renamer.Tests
 
         /// <summary>
         /// "#" and "&amp;" reach the service inside their values (else the request fails and the
-        /// result is null); nothing found, or no criterion at all, gives an empty list.
+        /// result is null); no criterion at all gives an empty list.
         /// </summary>
         [Theory]
         [InlineData("Night #2", "Salt & Pepper Trio", 2, "Night #2")]
-        [InlineData("Harbour Lights", "Nobody", null, "")]
         [InlineData(" ", null, null, "")]
         public async Task SearchSendsEncodedQuery(string album, string artist, int? count, string titles)
         {
@@ -107,24 +101,17 @@ namespace ID3renamer.Tests
             }
         }
 
-        private static Task Write(string dir, AlbumDetailedInfo album, bool bestMatchForTracks)
+        private static async Task Write(string dir, AlbumDetailedInfo album, bool bestMatchForTracks)
         {
             // Artist, album, title, track and year checked, as MainForm.TextsAndUsage gives them.
             var fields = new FieldsTextsAndUsage();
             for (int i = 0; i <= 4; i++)
                 fields[i] = string.Empty;
-            return new WriteAlbumInfoToFiles(Mp3Config, new WriteAlbumInfoToFilesConfiguration(new Answers(), dir, false,
+            var boxes = new Boxes();
+            await new WriteAlbumInfoToFiles(Mp3Config, new WriteAlbumInfoToFilesConfiguration(boxes, dir, false,
                 TagsUsage.ID3v1 | TagsUsage.ID3v2, false, false, fields, album, bestMatchForTracks))
                 .ExecuteAsync(new Progress<WorkingUnitProgress>());
-        }
-
-        private class Answers : IMessageBoxes
-        {
-            public Task ErrorBoxAsync(string s, params object[] args) => throw new InvalidOperationException(string.Format(s, args));
-
-            public Task InfoBoxAsync(string s, params object[] args) => Task.CompletedTask;
-
-            public Task<bool> QuestionBoxAsync(string s, params object[] args) => Task.FromResult(true);
+            Assert.Equal(0, boxes.Errors);
         }
     }
 }

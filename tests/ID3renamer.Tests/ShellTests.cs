@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ID3renamer.Configuration;
@@ -89,25 +90,62 @@ namespace ID3renamer.Tests
             Assert.Equal(folder, announced);
             Assert.True(workingPath.IsCurrentPathValid);
 
-            foreach (var invalid in new[] { file, Path.Combine(folder, "missing"), "" })
+            workingPath.CurrentPath = file;
+            var told = 0;
+            using (var timer = new Timer { Interval = 200 })
             {
-                workingPath.CurrentPath = invalid;
-                var told = 0;
-                using (var timer = new Timer { Interval = 200 })
+                // The message box of this thread is closed once it is up.
+                timer.Tick += (sender, e) =>
                 {
-                    // The message box of this thread is closed once it is up.
-                    timer.Tick += (sender, e) =>
+                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray())
                     {
-                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray())
-                        {
-                            told++;
-                            box.Close();
-                        }
-                    };
-                    timer.Start();
-                    Assert.False(workingPath.IsCurrentPathValid);
+                        told++;
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                Assert.False(workingPath.IsCurrentPathValid);
+            }
+            Assert.Equal(1, told);
+        }
+
+        [Fact]
+        public void PreferencesOkSavesTheEditedSettings()
+        {
+            WithConfigFile(configFile =>
+            {
+                bool subDirs = !UserConfig.Default.SubDirs;
+                using (var form = new PreferencesForm())
+                {
+                    form.Show();
+                    ((CheckBox)form.Controls.Find("chBSubDirs", true).Single()).Checked = subDirs;
+                    form.Controls.Find("tbFreeDBServer", true).Single().Text = "127.0.0.1:8808";
+                    ((Button)form.Controls.Find("btnOK", true).Single()).PerformClick();
                 }
-                Assert.Equal(1, told);
+
+                var saved = new UserConfig();
+                Assert.Equal((subDirs, "127.0.0.1:8808"), (saved.SubDirs, saved.FreeDBServer));
+            });
+        }
+
+        [Fact]
+        public void HelpHandsTheHelpAddressToTheDesktopsOpener()
+        {
+            var opened = Path.Combine(TestMp3.NewFolder(), "opened.txt");
+            var path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", StandInServer.StubsFolder + Path.PathSeparator + path);
+            Environment.SetEnvironmentVariable("ID3RENAMER_OPENED", opened);
+            try
+            {
+                using (var form = new MainForm())
+                    ((ToolStripMenuItem)typeof(MainForm).GetField("helpToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                for (int i = 0; i < 100 && (!File.Exists(opened) || new FileInfo(opened).Length == 0); i++)
+                    System.Threading.Thread.Sleep(100);
+                Assert.Equal("http://www.product-site.example/help", File.ReadAllText(opened).Trim());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Xml.Linq;
 using ID3renamer.Common;
 using ID3renamer.Core;
@@ -17,9 +18,9 @@ namespace ID3renamer.Tests
         private static string Album()
         {
             var dir = TestMp3.NewFolder();
-            Tagged(Path.Combine(dir, "b.mp3"), t => { t.Artist = "Art"; t.Title = "Alpha"; t.Album = "Z"; t.Track = "2"; t.DiscNumber = "1"; });
-            Tagged(Path.Combine(dir, "sub", "a.mp3"), t => { t.Artist = "Art"; t.Title = "Charlie"; t.Album = "Y"; t.Track = "1"; t.DiscNumber = "2"; });
-            Tagged(Path.Combine(dir, "c.mp3"), t => { t.Artist = "Art"; t.Title = "Bravo"; t.Album = "Y"; t.Track = "10"; t.DiscNumber = "1"; });
+            Tagged(Path.Combine(dir, "b.mp3"), t => { t.Artist = "Arté"; t.Title = "Alpha"; t.Album = "Z"; t.Track = "2"; t.DiscNumber = "1"; });
+            Tagged(Path.Combine(dir, "sub", "a.mp3"), t => { t.Artist = "Arté"; t.Title = "Charlie"; t.Album = "Y"; t.Track = "1"; t.DiscNumber = "2"; });
+            Tagged(Path.Combine(dir, "c.mp3"), t => { t.Artist = "Arté"; t.Title = "Bravo"; t.Album = "Y"; t.Track = "10"; t.DiscNumber = "1"; });
             return dir;
         }
 
@@ -28,7 +29,9 @@ namespace ID3renamer.Tests
             var output = Path.Combine(dir, m3u8 ? "list.m3u8" : "list.m3u");
             Run(new GenerateM3UPlaylist(Mp3Config, new GenerateM3UPlaylistConfiguration(new Boxes(), output, dir, TagsUsage.All,
                 new M3UPlaylistOptions((M3UPlaylistSort)Enum.Parse(typeof(M3UPlaylistSort), sort), extended ? M3UPlaylistType.Extended : M3UPlaylistType.Simple, fullPath, m3u8), true, false)));
-            return File.ReadAllLines(output);
+            // Decoded by hand, so that a byte order mark stays in the first line; "é" is E9 in a plain M3U.
+            var text = (m3u8 ? new UTF8Encoding(false) : Encoding.GetEncoding("ISO-8859-1")).GetString(File.ReadAllBytes(output));
+            return text.Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         [Theory]
@@ -40,14 +43,14 @@ namespace ID3renamer.Tests
         public void GenerateM3UPlaylist_WritesFilesInSortOrder(string sort, bool extended, bool fullPath, string expected)
         {
             var dir = Album();
-            var lines = Playlist(dir, sort, extended, fullPath, extended);
+            var lines = Playlist(dir, sort, extended, fullPath, fullPath);
 
             var paths = expected.Split(' ').Select(p => fullPath ? Path.Combine(dir, p) : p).ToArray();
             Assert.Equal(paths, lines.Where(l => !l.StartsWith("#")));
             if (extended)
             {
                 var titles = new Dictionary<string, string> { { "a.mp3", "Charlie" }, { "b.mp3", "Alpha" }, { "c.mp3", "Bravo" } };
-                Assert.Equal(new[] { "#EXTM3U", "#EXTINF:" + (int)TestMp3.DurationOf(40).TotalSeconds + ",Art - " + titles[Path.GetFileName(paths[0])] }, lines.Take(2));
+                Assert.Equal(new[] { "#EXTM3U", "#EXTINF:" + (int)TestMp3.DurationOf(40).TotalSeconds + ",Arté - " + titles[Path.GetFileName(paths[0])] }, lines.Take(2));
             }
         }
 

@@ -21,7 +21,7 @@ namespace ID3renamer.Tests
 
         public static readonly string VersionData = Path.Combine(TestMp3.NewFolder(), "version.txt");
 
-        public static string StubsFolder { get; private set; }
+        public static readonly string StubsFolder = FindStubsFolder();
 
         public static int Start() => Port.Value;
 
@@ -43,13 +43,17 @@ namespace ID3renamer.Tests
             return port;
         }
 
-        private static int StartServer()
+        private static string FindStubsFolder()
         {
-            int port = FreePort();
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "stubs", "server.py")))
                 dir = dir.Parent;
-            StubsFolder = Path.Combine(dir.FullName, "stubs");
+            return Path.Combine(dir.FullName, "stubs");
+        }
+
+        private static int StartServer()
+        {
+            int port = FreePort();
             // The test host is ended without notice, so a shell stops the server once it is gone.
             var info = new ProcessStartInfo("sh", $"-c \"python3 server.py {port} & while kill -0 {Process.GetCurrentProcess().Id}; do sleep 1; done; kill $!\"")
             {

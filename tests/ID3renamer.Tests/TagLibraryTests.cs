@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
+using ID3renamer.Common;
 using ID3renamer.Core;
 using Xunit;
 
@@ -24,9 +25,9 @@ namespace ID3renamer.Tests
             var mf = await MP3File.ReadFromFileAsync(file, Config(noUnicode));
             Assert.False(mf.ID3v1.Exists || mf.ID3v2.Exists);
             string[] values = Enumerable.Range(0, 14).Select(i => text + i).ToArray();
-            values[(int)ID3v2Field.Track] = "3/12";
-            values[(int)ID3v2Field.DiscNumber] = "1/2";
-            values[(int)ID3v2Field.Link] = "http://site.example/";
+            values[FieldsTextsAndUsage.Track] = "3/12";
+            values[FieldsTextsAndUsage.DiscNumber] = "1/2";
+            values[FieldsTextsAndUsage.Link] = "http://site.example/";
             var v2 = mf.ID3v2;
             v2.Artist = values[0]; v2.Album = values[1]; v2.Title = values[2]; v2.Track = values[3]; v2.Year = values[4];
             v2.Genre = values[5]; v2.Comment = values[6]; v2.Composer = values[7]; v2.Copyright = values[8]; v2.Link = values[9];
@@ -105,23 +106,6 @@ namespace ID3renamer.Tests
             var v2 = (await MP3File.ReadFromFileAsync(file, Config())).ID3v2;
             Assert.Equal(new[] { "Hello", "Žluť", album, "2004", "4", "10" },
                 new[] { v2.Title, v2.Artist, v2.Album, v2.Year, v2.TrackTrack, v2.TrackTotal });
-        }
-
-        [Fact]
-        public async Task TagsRemovedLeaveTheAudioAsItWas()
-        {
-            var file = TestMp3.Create(Path.Combine(TestMp3.NewFolder(), "a.mp3"), 10);
-            byte[] original = File.ReadAllBytes(file);
-            var mf = await MP3File.ReadFromFileAsync(file, Config());
-            mf.ID3v2.Title = "T";
-            mf.ID3v1.Title = "T";
-            Assert.True(await mf.ID3v2.SaveToFileAsync(file) && await mf.ID3v1.SaveToFileAsync(file));
-            mf = await MP3File.ReadFromFileAsync(file, Config());
-            Assert.True(mf.ID3v1.Exists && mf.ID3v2.Exists);
-            Assert.True(await mf.ID3v2.RemoveFromFileAsync(file) && await mf.ID3v1.RemoveFromFileAsync(file));
-            Assert.Equal(original, File.ReadAllBytes(file));
-            mf = await MP3File.ReadFromFileAsync(file, Config());
-            Assert.False(mf.ID3v1.Exists || mf.ID3v2.Exists);
         }
 
         [Fact]

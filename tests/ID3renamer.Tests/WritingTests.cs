@@ -30,11 +30,11 @@ namespace ID3renamer.Tests
         private static string[] Mp3s(string dir, params string[] names) => names.Select(n => TestMp3.Create(Path.Combine(dir, n + ".mp3"))).ToArray();
 
         [Fact]
-        public void Go_WritesCheckedFieldsOnly_AndReportsUnreadableFile()
+        public void Go_WritesCheckedFieldsOnly_InAnyCaseOfExtension_AndReportsUnreadableFile()
         {
             var dir = TestMp3.NewFolder();
             var a = Tagged(Path.Combine(dir, "a.mp3"), t => { t.Artist = "Old"; t.Album = "Kept"; }, t => t.Album = "Kept1");
-            var b = TestMp3.Create(Path.Combine(dir, "b.mp3"));
+            var b = TestMp3.Create(Path.Combine(dir, "B.MP3"));
             File.WriteAllText(Path.Combine(dir, "broken.mp3"), new string('x', 3000));
             var boxes = new Boxes();
 

@@ -4,6 +4,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using ID3v1Field = ID3renamer.Common.FieldsTextsAndUsage;
 
 namespace ID3renamer.Writing.Features
 {

@@ -60,7 +60,7 @@ namespace ID3renamer.Writing.Features.FreeDB
 
 			// for all MP3 filenames...
 			await Task.WhenAll(files.Select(async file => {
-				// Each file gets its own slot in the offsets array, in the order its reading task
+				// Each file gets its own slot in the frames array, in the order its reading task
 				// starts.
 				int lcnt = Interlocked.Increment(ref cnt);
 

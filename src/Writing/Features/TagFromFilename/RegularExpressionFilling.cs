@@ -2,6 +2,8 @@ using ID3renamer.Core;
 using System;
 using System.Text;
 using System.Text.RegularExpressions;
+using ID3v1Field = ID3renamer.Common.FieldsTextsAndUsage;
+using ID3v2Field = ID3renamer.Common.FieldsTextsAndUsage;
 
 namespace ID3renamer.Writing.Features.TagFromFilename
 {
