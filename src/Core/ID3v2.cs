@@ -151,7 +151,7 @@ namespace ID3renamer.Core
             }
             else
             {
-                paddingSize = _tagInfo.TagSize - dataSize;
+                paddingSize = tagInfo.TagSize - dataSize;
             }
 
             dataSize += paddingSize;
@@ -204,6 +204,8 @@ namespace ID3renamer.Core
                     newFrame.FrameHeader.FormatFlags = header[9];
                     break;
             }
+            // a v2.2 frame with no v2.3 ID would break the v2.3 tag that saving writes
+            if (newFrame.FrameHeader.ID.Length != 4) throw new ID3v2InvalidFrameException("Frame has no v2.3 ID");
 
             // Only text frames start with an encoding byte; other frames are kept as they are
             if (newFrame.FrameHeader.ID.StartsWith("T") || newFrame.FrameHeader.ID == Frame.CommentFrameID || newFrame.FrameHeader.ID == Frame.LinkFrameID)
@@ -343,7 +345,7 @@ namespace ID3renamer.Core
                             }
                             catch (ID3v2SyncSafeException)
                             {
-                                continue;
+                                dataSize = ReadInt32(new[] { header[4], header[5], header[6], header[7] });
                             }
                             break;
                     }
@@ -362,12 +364,12 @@ namespace ID3renamer.Core
             }
         }
 
-        private Int32 GetTagSize(Byte[] bytes)
+        private Int32 GetTagSize(Byte[] bytes, TagInfo2 header)
         {
             Int32 tagSize = ReadInt28(bytes);
             tagSize += TagHeaderLength;
 
-            if (_tagInfo.Version == Version2_4 && (_tagInfo.Flags & FooterMask) != 0)
+            if (header.Version == Version2_4 && (header.Flags & FooterMask) != 0)
                 tagSize += TagFooterLength;
 
             return tagSize;
@@ -394,7 +396,7 @@ namespace ID3renamer.Core
                     if (header.Exists)
                     {
                         header.Flags = buffer[5];
-                        Int32 tagSize = GetTagSize(new Byte[] { buffer[6], buffer[7], buffer[8], buffer[9] });
+                        Int32 tagSize = GetTagSize(new Byte[] { buffer[6], buffer[7], buffer[8], buffer[9] }, header);
                         header.TagSize = tagSize > fileLength ? 0 : tagSize;
                     }
                 }
@@ -463,7 +465,7 @@ namespace ID3renamer.Core
             }
             catch
             {
-                if (File.Exists(tempFileName))
+                if (File.Exists(tempFileName) && File.Exists(fileName))
                     File.Delete(tempFileName);
                 return false;
             }

@@ -11,7 +11,7 @@ namespace ID3renamer.TagClasses
             if (ContainsKey(key))
             {
                 Frame frame = this[key];
-                if (frame.FrameData.BinaryContent.Length < 0)
+                if (frame.FrameData.BinaryContent.Length <= frame.FrameEncoding.GetPreamble().Length)
                     return String.Empty;
 
                 Int32 preambleLength = frame.FrameEncoding.GetPreamble().Length;

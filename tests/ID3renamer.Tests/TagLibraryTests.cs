@@ -109,6 +109,30 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
+        public async Task ForeignV22TagIsKeptOnSave()
+        {
+            // v2.2 frames have a 3-byte ID and size; TCP has no v2.3 ID
+            var file = WithTag(2, Encoding.ASCII.GetBytes("TT2\0\0\u0006\0HelloTCP\0\0\u0002\0" + "1TP1\0\0\u0004\0Art"));
+            var mf = await MP3File.ReadFromFileAsync(file, Config());
+            mf.ID3v2.Album = "New";
+            Assert.True(await mf.ID3v2.SaveToFileAsync(file));
+            mf = await MP3File.ReadFromFileAsync(file, Config());
+            Assert.Equal(new[] { "Hello", "Art", "New" }, new[] { mf.ID3v2.Title, mf.ID3v2.Artist, mf.ID3v2.Album });
+        }
+
+        [Fact]
+        public async Task SaveFromAnObjectThatReadNoFileFitsTheTagInTheFile()
+        {
+            var file = WithTag(3, Frame("TIT2", false, new byte[] { 0 }, Encoding.ASCII.GetBytes("Hello")));
+            var v2 = new ID3v2(Config().ID3v2Configuration);
+            v2.Title = "New";
+            Assert.True(await v2.SaveToFileAsync(file));
+            var mf = await MP3File.ReadFromFileAsync(file, Config());
+            Assert.Equal("New", mf.ID3v2.Title);
+            Assert.Equal(TestMp3.DurationOf(40).TotalSeconds, mf.Duration.TotalSeconds, 1);
+        }
+
+        [Fact]
         public async Task FreeFormatHeaderIsSkippedNotLoopedOn()
         {
             var file = TestMp3.Create(Path.Combine(TestMp3.NewFolder(), "a.mp3"), 20);
