@@ -96,8 +96,9 @@ namespace ID3renamer
         internal static string TitleCase(this string s)
         {
             // The result depends on the UI culture of the running thread, so the same tag can be
-            // cased differently on different machines.
-            return CultureInfo.CurrentUICulture.TextInfo.ToTitleCase(s);
+            // cased differently on different machines. Lowering first lets words in capitals be
+            // title-cased too, which ToTitleCase alone keeps as they are.
+            return CultureInfo.CurrentUICulture.TextInfo.ToTitleCase(s.ToLower(CultureInfo.CurrentUICulture));
         }
 
         /// <summary>
@@ -146,13 +147,13 @@ namespace ID3renamer
             var root = path.Substring(0, 3);
             var j = root.Length + "...".Length;
             // Each pass drops one more character after the root until the text fits. If the path
-            // never fits, the Substring index eventually runs past the end and throws.
-            while (TextRenderer.MeasureText(s, font).Width > width)
+            // never fits, the passes stop at the root and the ellipsis alone.
+            while (j <= path.Length && TextRenderer.MeasureText(s, font).Width > width)
             {
                 // The index starts at root length plus the ellipsis length and is incremented
-                // before use, so the first shortened form already skips seven characters:
-                // "C:\Music\a.mp3" becomes "C:\" + "..." + "a.mp3".
-                s = root + "..." + path.Substring(++j);
+                // after use, so the first shortened form puts the ellipsis in place of the three
+                // characters after the root: "C:\Music\a.mp3" becomes "C:\" + "..." + "ic\a.mp3".
+                s = root + "..." + path.Substring(j++);
             }
 
             return s;

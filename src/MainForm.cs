@@ -352,7 +352,10 @@ namespace ID3renamer
 		}
 		private void preferencesToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			new PreferencesForm().ShowDialog();
+			using (var pf = new PreferencesForm())
+			{
+				pf.ShowDialog();
+			}
 		}
 		private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
 		{
@@ -399,6 +402,8 @@ namespace ID3renamer
 		private void chBRenameFolder_CheckedChanged(object sender, EventArgs e)
 		{
 			cbRenameFolderFormula.Enabled = chBRenameFolder.Checked;
+			this.btnGoRenaming.Enabled = CanEnableRenamingGo();
+			this.arrGoRenaming.Enabled = this.btnGoRenaming.Enabled;
 		}
 		private void chBForField_CheckedChanged(object sender, EventArgs e)
 		{

@@ -157,11 +157,13 @@ namespace ID3renamer.Special
             })).ConfigureAwait(false);
 
             // Sorting is by ID only, so items with equal IDs, such as two tracks with the same
-            // title, end up in an unspecified order.
+            // title, end up in an unspecified order. The letter keys of track and disc sorts are
+            // compared ordinally, so that no culture reads two letters of a key as one.
             List<M3UPlaylistItem> sortedItems = items.ToList();
+            bool ordinal = Configuration.PlaylistOptions.Sort == M3UPlaylistSort.Track || Configuration.PlaylistOptions.Sort == M3UPlaylistSort.DiscTrack;
             sortedItems.Sort((M3UPlaylistItem a, M3UPlaylistItem b) =>
             {
-                return a.ID.CompareTo(b.ID);
+                return ordinal ? string.CompareOrdinal(a.ID, b.ID) : a.ID.CompareTo(b.ID);
             });
 
             StringBuilder builder = new StringBuilder();

@@ -43,7 +43,7 @@ namespace ID3renamer.Special
                     xml = XDocument.Load(reader);
                 }
             }
-            catch (IOException)
+            catch (Exception ex) when (ex is IOException || ex is XmlException)
             {
                 WritingConfiguration.MessageBoxes.ErrorBoxAsync("Could not read import from file {0} .", WritingConfiguration.InputFilename).Wait();
                 return;

@@ -113,5 +113,18 @@ namespace ID3renamer.Tests
 
             Assert.Equal(before, File.ReadAllBytes(file));
         }
+
+        [Fact]
+        public void TagsImport_ShowsAnErrorForATruncatedFile()
+        {
+            var dir = TestMp3.NewFolder();
+            var xml = Path.Combine(dir, "tags.xml");
+            File.WriteAllText(xml, "<Tags><Tag FullPath=\"a.mp3\"");
+            var boxes = new Boxes();
+
+            Run(new TagsImport(Mp3Config, new TagsImportConfiguration(boxes, dir, false, TagsUsage.All, false, false, xml)));
+
+            Assert.Equal(1, boxes.Errors);
+        }
     }
 }
