@@ -85,7 +85,7 @@ namespace ID3renamer.Renaming
 		{
 			try
 			{
-				bool rewriteExisting = (_rewriteExisting && (FileSystem.IsMP3File(oldName) || FileSystem.IsMP3File(newName)) && _rewriteExistingOnlyIfAudioLengthEquals ? CompareAudioLength(oldName, newName) : _rewriteExisting);
+				bool rewriteExisting = (_rewriteExisting && (FileSystem.IsMP3File(oldName) || FileSystem.IsMP3File(newName)) && _rewriteExistingOnlyIfAudioLengthEquals ? File.Exists(newName) && CompareAudioLength(oldName, newName) : _rewriteExisting);
                 FileSystem.RenameFile(oldName, newName, rewriteExisting);
 			}
 			catch (Exception ex)

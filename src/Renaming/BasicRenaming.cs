@@ -158,22 +158,22 @@ namespace ID3renamer.Renaming
         }
 
         /// <summary>
-        /// Replaces every %variable in s with value, one occurrence per loop pass. The greedy first
-        /// group matches the last occurrence, so "%Title - %Title" is rewritten right to left in
-        /// two passes. The \b keeps %Track from matching inside %TrackTotal, and %Album from
-        /// matching inside %AlbumArtist. Returns null only when the placeholder is present, value
-        /// is blank and IgnoreBlanks is set.
+        /// Replaces every %variable in s with value in one pass, so "%Title - %Title" gets the
+        /// title twice, and a value holding the placeholder text stays literal. The \b keeps
+        /// %Track from matching inside %TrackTotal, and %Album from matching inside %AlbumArtist.
+        /// Returns null only when the placeholder is present, value is blank and IgnoreBlanks is
+        /// set.
         /// </summary>
         private String DoReplaceIfValuePresentAndNeeded(String s, string variable, string value)
         {
-            var matcherPattern = String.Format("^(.*)%{0}\\b(.*)$", variable);
-            while (Regex.Match(s, matcherPattern).Success)
+            var matcherPattern = String.Format("%{0}\\b", variable);
+            if (Regex.Match(s, matcherPattern).Success)
             {
                 if (RenamingConfiguration.IgnoreBlanks && String.IsNullOrWhiteSpace(value))
                     return null;
-                // Null becomes empty text, and $ is doubled because Result treats $ as a group
+                // Null becomes empty text, and $ is doubled because Replace treats $ as a group
                 // reference, so a title such as $5 stays literal.
-                s = Regex.Match(s, matcherPattern).Result(String.Format("${{1}}{0}${{2}}", (value ?? String.Empty).Replace("$", "$$")));
+                s = Regex.Replace(s, matcherPattern, (value ?? String.Empty).Replace("$", "$$"));
             }
             return s;
         }

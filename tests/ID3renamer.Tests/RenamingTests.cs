@@ -65,6 +65,17 @@ namespace ID3renamer.Tests
         }
 
         [Fact]
+        public void Go_KeepsPlaceholderTextInATagValue()
+        {
+            var dir = TestMp3.NewFolder();
+            Tagged(Path.Combine(dir, "a.mp3"), t => t.Title = "100 %Title");
+
+            Run(new BasicRenaming(Mp3Config, Basic(new Boxes(), dir, "%Title")));
+
+            Assert.Equal(new[] { "100 %Title.mp3" }, Names(dir));
+        }
+
+        [Fact]
         public void Go_SkipsFileWithBlankFieldUnderIgnoreBlanks_AndFallsBackToID3v1()
         {
             var dir = TestMp3.NewFolder();
@@ -142,6 +153,19 @@ namespace ID3renamer.Tests
             Run(new CharacterSubstitution(Mp3Config, new CharacterSubstitutionConfiguration(new Boxes(), dir, false, false, false, Policy.NoRewrite, false, Chars(), "_-", " ")));
 
             Assert.Equal(new[] { "my songx.mp3" }, Names(dir));
+        }
+
+        [Fact]
+        public void CharacterSubstitution_RenamesFolderOnlyAfterEveryFile()
+        {
+            var dir = Path.Combine(TestMp3.NewFolder(), "x_y");
+            TestMp3.Create(Path.Combine(dir, "a 1.mp3"), 10000);
+            TestMp3.Create(Path.Combine(dir, "a_1.mp3"), 10000);
+            TestMp3.Create(Path.Combine(dir, "b_2.mp3"));
+
+            Run(new CharacterSubstitution(Mp3Config, new CharacterSubstitutionConfiguration(new Boxes(), dir, false, false, false, Policy.RewriteOnlyIfAudioLengthEquals, true, Chars(), "_", " ")));
+
+            Assert.Equal(new[] { "a 1.mp3", "b 2.mp3" }, Names(Path.Combine(Path.GetDirectoryName(dir), "x y")));
         }
 
         [Fact]

@@ -1,8 +1,9 @@
 /*
  * Rewrites the base name of each MP3 file using the paired From and To characters, applies the
  * special-character replacement and keeps the .mp3 extension. One task runs per file. The task
- * that draws the last number also renames its file's directory by the same rules, right after its
- * own file rename. CharacterSubstitutionConfiguration carries the two strings the dialog collects.
+ * that draws the last number also renames its file's directory by the same rules, once every file
+ * rename has signalled a shared countdown. CharacterSubstitutionConfiguration carries the two
+ * strings the dialog collects.
  */
 using ID3renamer.Common;
 using ID3renamer.Core;
@@ -53,33 +54,41 @@ namespace ID3renamer.Renaming.Features
                                               , RenamingConfiguration.Subdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly
                                               , true)
                                                   .ToArray();
+            var countdown = new CountdownEventEx(files.Length);
 
             await Task.WhenAll(files.Select(async (file) =>
             {
                 // Interlocked numbers the tasks from 1 to files.Length in start order. The number
                 // chooses the folder-renaming task and the progress percentage.
                 int lcnt = Interlocked.Increment(ref cnt);
+                var signaled = false;
                 try
                 {
                     string filename = Path.Combine(Path.GetDirectoryName(file), RenamingConfiguration.SpecialCharactersReplace.ReplaceSpecialCharacters(ReplaceChars(Path.GetFileNameWithoutExtension(file), RenamingConfiguration.From, RenamingConfiguration.To)) + ".mp3");
                     await PerformRenameAsync(file, filename).ConfigureAwait(false);
 
-                    // lcnt equals files.Length only for the task started last. The folder is that
-                    // file's directory, kept in its parent, so with Subdirectories set it may be a
-                    // subfolder.
+                    countdown.Signal();
+                    signaled = true;
+
+                    // lcnt equals files.Length only for the task started last, which waits for
+                    // every file rename. The folder is that file's directory, kept in its parent,
+                    // so with Subdirectories set it may be a subfolder.
                     if (RenamingConfiguration.RenameFolder && files.Length == lcnt /*last*/)
                     {
+                        await countdown.WaitAsync().ConfigureAwait(false);
                         string foldername = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), RenamingConfiguration.SpecialCharactersReplace.ReplaceSpecialCharacters(ReplaceChars(Path.GetFileName(Path.GetDirectoryName(file)), RenamingConfiguration.From, RenamingConfiguration.To)));
                         await PerformRenameAsync(Path.GetDirectoryName(file), foldername).ConfigureAwait(false);
                     }
                 }
                 catch (RenameFolderException)
                 {
+                    if (!signaled) countdown.Signal();
                     if (!RenamingConfiguration.IgnoreErrors)
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming directory {0} .", Path.GetFileName(Path.GetDirectoryName(file)))).Wait();
                 }
                 catch (RenameException)
                 {
+                    if (!signaled) countdown.Signal();
                     if (!RenamingConfiguration.IgnoreErrors)
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming file {0} .", Path.GetFileName(file))).Wait();
                 }
@@ -93,13 +102,16 @@ namespace ID3renamer.Renaming.Features
         /// </summary>
         internal static String ReplaceChars(String s, String from, String to)
         {
-            // Each replacement runs on the result of the previous ones, so output characters can
-            // be replaced again: From "ab" with To "bc" turns "ab" into "bb" and then "cc". From
-            // "a-" with To "b" turns "a-b" into "b-b" and then "bb". To characters past From's
-            // length are ignored, and an empty From leaves s unchanged.
-            var sb = new StringBuilder(s);
-            for (int i = 0; i < from.Length; ++i)
-                sb = sb.Replace(from[i].ToString(), i < to.Length ? to[i].ToString() : string.Empty);
+            // Each character of s is mapped once, by its first place in From, so output characters
+            // are not replaced again: From "ab" with To "bc" turns "ab" into "bc", and From "a-"
+            // with To "b" turns "a-b" into "bb". To characters past From's length are ignored, an
+            // empty From leaves s unchanged, and a null s gives empty text.
+            var sb = new StringBuilder();
+            foreach (char c in s ?? string.Empty)
+            {
+                int i = from.IndexOf(c);
+                sb.Append(i < 0 ? c.ToString() : i < to.Length ? to[i].ToString() : string.Empty);
+            }
             return sb.ToString();
         }
     }
