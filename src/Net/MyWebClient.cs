@@ -64,6 +64,8 @@ namespace ID3renamer.Net
                 Timeout = timeout ?? DefaultTimeout,
                 Encoding = encoding ?? Encoding.UTF8
             })
+            // The request's Timeout does not cover the task methods below, so the timer cancels them.
+            using (new System.Threading.Timer(_ => client.CancelAsync(), null, client.Timeout, System.Threading.Timeout.InfiniteTimeSpan))
             {
                 try
                 {

@@ -27,6 +27,7 @@ namespace ID3renamer.Writing
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
             int cnt = 0;
+            int done = 0;
 
             var files = IO.FileSystem.GetMP3Files(WritingConfiguration.Directory, WritingConfiguration.Subdirectories ? System.IO.SearchOption.AllDirectories : System.IO.SearchOption.TopDirectoryOnly, true).ToArray();
 
@@ -56,7 +57,7 @@ namespace ID3renamer.Writing
                         WritingConfiguration.MessageBoxes.ErrorBoxAsync(String.Format("Could not read the file {0} .", System.IO.Path.GetFileName(file))).Wait();
                 }
 
-                progress.Report(new WorkingUnitProgress((lcnt * 100.0) / files.Length));
+                progress.Report(new WorkingUnitProgress((System.Threading.Interlocked.Increment(ref done) * 100.0) / files.Length));
             })).ConfigureAwait(false);
         }
 

@@ -33,9 +33,6 @@ namespace ID3renamer.Writing.Features {
             int cnt = 0;
             var files = IO.FileSystem.GetMP3Files(this.WritingConfiguration.Directory, this.WritingConfiguration.Subdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly, true).ToArray();
             await Task.WhenAll(files.Select(async file => {
-                // The number is taken when a file starts, not when it finishes. Progress can
-                // therefore jump ahead of finished work, and the last report is not always 100.
-                var lcnt = Interlocked.Increment(ref cnt);
                 try {
                     var fileInfo = await MP3File.ReadFromFileAsync(file, this.MP3FileConfiguration).ConfigureAwait(false);
                     // Both tags are changed in memory before the single write, so a file is
@@ -58,9 +55,9 @@ namespace ID3renamer.Writing.Features {
                         this.WritingConfiguration.MessageBoxes.ErrorBoxAsync($"Could not read the file {Path.GetFileName(file)} .").Wait();
                     }
                 }
-                // Example: the 3rd of 4 files to start reports 75. Failed files are reported too,
+                // Example: the 3rd of 4 files to finish reports 75. Failed files are reported too,
                 // so the count still reaches the total.
-                progress.Report(new WorkingUnitProgress((lcnt * 100.0) / (double)files.Length));
+                progress.Report(new WorkingUnitProgress((Interlocked.Increment(ref cnt) * 100.0) / (double)files.Length));
             })).ConfigureAwait(false);
         }
 

@@ -27,7 +27,6 @@ namespace ID3renamer.Writing.Features {
             int cnt = 0;
             var files = IO.FileSystem.GetMP3Files(this.WritingConfiguration.Directory, this.WritingConfiguration.Subdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly, true).ToArray();
             await Task.WhenAll(files.Select(async file => {
-                var lcnt = Interlocked.Increment(ref cnt);
                 try {
                     MP3File fileInfo = await MP3File.ReadFromFileAsync(file, this.MP3FileConfiguration).ConfigureAwait(false);
                     // Stays null until the user is asked. The first answer is then reused for the
@@ -60,9 +59,8 @@ namespace ID3renamer.Writing.Features {
                         this.WritingConfiguration.MessageBoxes.ErrorBoxAsync($"Could not read the file {Path.GetFileName(file)} .").Wait();
                     }
                 }
-                // The count comes from the start order, so the percentage tracks started files,
-                // not finished ones.
-                progress.Report(new WorkingUnitProgress((lcnt * 100.0) / (double)files.Length));
+                // The count is taken when a file finishes, so the percentage tracks finished files.
+                progress.Report(new WorkingUnitProgress((Interlocked.Increment(ref cnt) * 100.0) / (double)files.Length));
             })).ConfigureAwait(false);
         }
 

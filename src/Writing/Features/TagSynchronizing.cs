@@ -47,9 +47,6 @@ namespace ID3renamer.Writing.Features
                                 true).ToArray();
             await Task.WhenAll(files.Select(async (file) =>
             {
-                // Interlocked keeps the shared counter correct across concurrent lambdas; lcnt is
-                // this file's own position, used only for progress.
-                int lcnt = Interlocked.Increment(ref cnt);
                 try
                 {
                     var mf = await MP3File.ReadFromFileAsync(file, this.MP3FileConfiguration).ConfigureAwait(false);
@@ -86,10 +83,10 @@ namespace ID3renamer.Writing.Features
                             String.Format("Could not read the file {0} .", System.IO.Path.GetFileName(file))).Wait();
                     }
                 }
-                // Reported after success or a handled failure. Completion order varies, so 3 files
-                // report 33.3, 66.7 and 100 in whatever order they finish; an exception other than
-                // the two caught skips this report and faults WhenAll.
-                progress.Report(new WorkingUnitProgress((double)lcnt * 100 / files.Length));
+                // Reported after success or a handled failure. Interlocked counts the files
+                // finished so far, so 3 files report 33.3, 66.7 and 100 as they finish; an exception
+                // other than the two caught skips this report and faults WhenAll.
+                progress.Report(new WorkingUnitProgress((double)Interlocked.Increment(ref cnt) * 100 / files.Length));
 
             })).ConfigureAwait(false);
         }

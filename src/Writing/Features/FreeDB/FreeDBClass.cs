@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using ID3renamer.Net;
 using Core = ID3renamer.Core;
@@ -102,12 +103,12 @@ namespace ID3renamer.Writing.Features.FreeDB
 
 		/// <summary>
 		/// Turns escaped backslash, newline and tab sequences back into characters, then drops
-		/// empty lines. The backslash pair is handled first, so an escaped backslash followed by n
-		/// yields a backslash and n, not a newline.
+		/// empty lines. Each sequence is read once, left to right, so an escaped backslash
+		/// followed by n yields a backslash and n, not a newline.
 		/// </summary>
 		public static string[] ProcessData(string data)
 		{
-			return data.Replace(@"\\", @"\").Replace(@"\n", "\n").Replace(@"\t", "\t")
+			return Regex.Replace(data, @"\\([\\nt])", m => m.Value == @"\n" ? "\n" : m.Value == @"\t" ? "\t" : @"\")
 				.Split(Constants.NewLines, StringSplitOptions.RemoveEmptyEntries);
 		}
 

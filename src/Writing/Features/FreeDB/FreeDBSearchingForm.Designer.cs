@@ -72,7 +72,7 @@ namespace ID3renamer.Writing.Features.FreeDB
 			// btnLocalFile
 			// 
 			this.btnLocalFile.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-			this.btnLocalFile.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+			this.btnLocalFile.DialogResult = System.Windows.Forms.DialogResult.None;
 			this.btnLocalFile.Location = new System.Drawing.Point(174, 246);
 			this.btnLocalFile.Name = "btnLocalFile";
 			this.btnLocalFile.Size = new System.Drawing.Size(75, 23);

@@ -133,10 +133,17 @@ namespace ID3renamer.Writing.Features.FreeDB
 
 		private void btnContinue_Click(object sender, EventArgs e)
 		{
-			// This relies on exactly one list item being selected; MultiSelect is off and the
-			// first item is preselected after a successful search.
+			// MultiSelect is off and the first item is preselected after a successful search, but
+			// a click on empty space in the list clears the selection.
+			if (lvAlbums.SelectedItems.Count == 0)
+				return;
 			var albumBasicInfo = _albums[lvAlbums.SelectedItems[0].Index];
 			var albumDetailedInfo = GetAlbumDetailedInfo(albumBasicInfo);
+
+			if (albumDetailedInfo == null) {
+				_messageBoxes.ErrorBoxAsync("Connection error.");
+				return;
+			}
 
 			var writeInfoFromFreeDBToFiles = new WriteInfoFromFreeDBToFiles(_mp3Config,
 				new WriteInfoFromFreeDBToFilesConfiguration(_messageBoxes,
@@ -150,6 +157,8 @@ namespace ID3renamer.Writing.Features.FreeDB
 
 		private void btnViewAlbumInfo_Click(object sender, EventArgs e)
 		{
+			if (lvAlbums.SelectedItems.Count == 0)
+				return;
 			var albumBasicInfo = _albums[lvAlbums.SelectedItems[0].Index];
 			var albumDetailedInfo = GetAlbumDetailedInfo(albumBasicInfo);
 

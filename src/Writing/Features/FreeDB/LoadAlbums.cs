@@ -45,6 +45,7 @@ namespace ID3renamer.Writing.Features.FreeDB
 		public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
 		{
 			int cnt = 0;
+			int done = 0;
 			string[] files = FileSystem.GetMP3Files(Configuration.Directory,
 				Configuration.Subdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly, true).ToArray();
 
@@ -77,7 +78,7 @@ namespace ID3renamer.Writing.Features.FreeDB
 				}
 
 				// File reading fills the first half of the progress bar, from 0 to 50 percent.
-				progress.Report(new WorkingUnitProgress(lcnt * 100d / files.Length / 2d));
+				progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref done) * 100d / files.Length / 2d));
 			})).ConfigureAwait(false);
 
 			// Each track starts where the tracks before it in file order end.

@@ -258,6 +258,9 @@ namespace ID3renamer.Writing.Features.TagFromFilename
 		/// </summary>
 		private void ShowMatches(Match m)
 		{
+			// Clear only removes the labels, so they are disposed to free their handles.
+			foreach (Control control in this.tableLayoutPanel1.Controls.Cast<Control>().ToArray())
+				control.Dispose();
 			this.tableLayoutPanel1.Controls.Clear();
 
 			if (m.Groups.Count > 1)
@@ -279,6 +282,8 @@ namespace ID3renamer.Writing.Features.TagFromFilename
 		
 		private void ClearMatches()
 		{
+			foreach (Control control in this.tableLayoutPanel1.Controls.Cast<Control>().ToArray())
+				control.Dispose();
 			this.tableLayoutPanel1.Controls.Clear();
 			FixTableLayoutScrollbars();
 		}
