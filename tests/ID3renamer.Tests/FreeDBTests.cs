@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using ID3renamer.Common;
 using ID3renamer.Writing.Features.FreeDB;
 using Xunit;
@@ -77,6 +79,33 @@ namespace ID3renamer.Tests
             await detail.ExecuteAsync(new Progress<WorkingUnitProgress>());
             Assert.Null(detail.AlbumInfo);
             Assert.Null((await Search($"127.0.0.1:{StandInServer.FreePort()}", 81)).Result);
+        }
+
+        [Fact]
+        public void FormIgnoresContinueAndInfoWithNoAlbumSelected_AndReportsAFailedRead()
+        {
+            var file = TestMp3.Create(Path.Combine(_folder, "01.mp3"), 81);
+            foreach (var frames in new[] { 120, 160 }) TestMp3.Create(Path.Combine(_folder, $"0{frames / 40}.mp3"), frames);
+            var boxes = new Boxes();
+            UiThread.Run(() =>
+            {
+                using (var form = new FreeDBSearchingForm(Mp3Config, boxes, _folder, false, TagsUsage.All, false, false, new FieldsTextsAndUsage(), _address))
+                {
+                    form.Show();
+                    var list = (ListView)form.Controls.Find("lvAlbums", true).Single();
+                    var btnContinue = (Button)form.Controls.Find("btnContinue", true).Single();
+                    list.SelectedItems.Clear();
+                    btnContinue.PerformClick();
+                    ((Button)form.Controls.Find("btnAlbumInfo", true).Single()).PerformClick();
+
+                    // The server goes away between the search and the read of the picked album.
+                    list.Items[0].Selected = true;
+                    typeof(FreeDBSearchingForm).GetField("_freeDBServer", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, $"127.0.0.1:{StandInServer.FreePort()}");
+                    btnContinue.PerformClick();
+                }
+            });
+            Assert.Equal(1, boxes.Errors);
+            Assert.False(Core.MP3File.ReadFromFileAsync(file, Mp3Config).Result.ID3v2.Exists);
         }
 
         [Fact]

@@ -92,20 +92,23 @@ namespace ID3renamer.Tests
 
             workingPath.CurrentPath = file;
             var told = 0;
-            using (var timer = new Timer { Interval = 200 })
+            UiThread.Run(() =>
             {
-                // The message box of this thread is closed once it is up.
-                timer.Tick += (sender, e) =>
+                using (var timer = new Timer { Interval = 200 })
                 {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray())
+                    // The message box of this thread is closed once it is up.
+                    timer.Tick += (sender, e) =>
                     {
-                        told++;
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                Assert.False(workingPath.IsCurrentPathValid);
-            }
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToArray())
+                        {
+                            told++;
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    Assert.False(workingPath.IsCurrentPathValid);
+                }
+            });
             Assert.Equal(1, told);
         }
 
@@ -115,13 +118,16 @@ namespace ID3renamer.Tests
             WithConfigFile(configFile =>
             {
                 bool subDirs = !UserConfig.Default.SubDirs;
-                using (var form = new PreferencesForm())
+                UiThread.Run(() =>
                 {
-                    form.Show();
-                    ((CheckBox)form.Controls.Find("chBSubDirs", true).Single()).Checked = subDirs;
-                    form.Controls.Find("tbFreeDBServer", true).Single().Text = "127.0.0.1:8808";
-                    ((Button)form.Controls.Find("btnOK", true).Single()).PerformClick();
-                }
+                    using (var form = new PreferencesForm())
+                    {
+                        form.Show();
+                        ((CheckBox)form.Controls.Find("chBSubDirs", true).Single()).Checked = subDirs;
+                        form.Controls.Find("tbFreeDBServer", true).Single().Text = "127.0.0.1:8808";
+                        ((Button)form.Controls.Find("btnOK", true).Single()).PerformClick();
+                    }
+                });
 
                 var saved = new UserConfig();
                 Assert.Equal((subDirs, "127.0.0.1:8808"), (saved.SubDirs, saved.FreeDBServer));
@@ -137,8 +143,11 @@ namespace ID3renamer.Tests
             Environment.SetEnvironmentVariable("ID3RENAMER_OPENED", opened);
             try
             {
-                using (var form = new MainForm())
-                    ((ToolStripMenuItem)typeof(MainForm).GetField("helpToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                UiThread.Run(() =>
+                {
+                    using (var form = new MainForm())
+                        ((ToolStripMenuItem)typeof(MainForm).GetField("helpToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
+                });
                 for (int i = 0; i < 100 && (!File.Exists(opened) || new FileInfo(opened).Length == 0); i++)
                     System.Threading.Thread.Sleep(100);
                 Assert.Equal("http://www.product-site.example/help", File.ReadAllText(opened).Trim());
