@@ -36,6 +36,7 @@ namespace ID3renamer.Renaming
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
             int cnt = 0;
+            int done = 0;
 
             // Materialised once so files.Length stays fixed for the countdown and the progress
             // percentages.
@@ -51,8 +52,7 @@ namespace ID3renamer.Renaming
             await Task.WhenAll(files.Select(async (file) =>
             {
                 // Interlocked gives each task a distinct number from 1 to files.Length in the
-                // order the tasks start. The number picks the folder-renaming task and sets the
-                // progress value.
+                // order the tasks start. The number picks the folder-renaming task.
                 int lcnt = Interlocked.Increment(ref cnt);
                 var signaled = false;
                 try
@@ -124,9 +124,9 @@ namespace ID3renamer.Renaming
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming file {0} .", Path.GetFileName(file))).Wait();
                 }
 
-                // Reported even after a caught error. The value follows start order, so with 8
-                // files the task numbered 2 reports 25.0 whenever it finishes.
-                progress.Report(new WorkingUnitProgress(lcnt * 100.0 / files.Length));
+                // Reported even after a caught error. The value follows finish order, so with 8
+                // files the second task to finish reports 25.0.
+                progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref done) * 100.0 / files.Length));
             })).ConfigureAwait(false);
         }
         #endregion

@@ -71,8 +71,6 @@ namespace ID3renamer.Special
             // Interlocked and items is a concurrent bag that every lambda adds to.
             await Task.WhenAll(files.Select(async file =>
             {
-                int lcnt = Interlocked.Increment(ref cnt);
-
                 // A simple alphabetical playlist needs no tag data, so the file is not read and
                 // its ID is the path with the processed directory removed.
                 if (Configuration.PlaylistOptions.Sort == M3UPlaylistSort.Alphabetical && Configuration.PlaylistOptions.Type == M3UPlaylistType.Simple)
@@ -152,7 +150,7 @@ namespace ID3renamer.Special
                     }
                 }
 
-                progress.Report(new WorkingUnitProgress(((double)lcnt) * 100.0 / ((double)total)));
+                progress.Report(new WorkingUnitProgress(((double)Interlocked.Increment(ref cnt)) * 100.0 / ((double)total)));
 
             })).ConfigureAwait(false);
 

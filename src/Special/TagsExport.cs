@@ -49,9 +49,6 @@ namespace ID3renamer.Special
             // files array.
             var elements = await Task.WhenAll(files.Select(async file =>
             {
-                // The counter is shared by concurrent reads, so it is incremented atomically;
-                // reports may arrive out of order.
-                int lcnt = Interlocked.Increment(ref cnt);
                 XElement xelement = null;
                 try
                 {
@@ -70,7 +67,9 @@ namespace ID3renamer.Special
                     // no entry in the output.
                     xelement = null;
                 }
-                progress.Report(new WorkingUnitProgress(lcnt * 100d / total));
+                // The counter is shared by concurrent reads, so it is incremented atomically as
+                // each file finishes.
+                progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref cnt) * 100d / total));
                 return xelement;
             })).ConfigureAwait(false);
 

@@ -56,7 +56,6 @@ namespace ID3renamer.Special
 
             await Task.WhenAll(files.Select(async file =>
             {
-                int lcnt = Interlocked.Increment(ref cnt);
                 try
                 {
                     MP3File mf = await MP3File.ReadFromFileAsync(file, MP3FileConfiguration).ConfigureAwait(false);
@@ -95,7 +94,7 @@ namespace ID3renamer.Special
                 {
                     if (!WritingConfiguration.IgnoreErrors) { WritingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Could not read the file {0} .", Path.GetFileName(file))).Wait(); }
                 }
-                progress.Report(new WorkingUnitProgress(lcnt * 100d / total));
+                progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref cnt) * 100d / total));
             })).ConfigureAwait(false);
         }
 

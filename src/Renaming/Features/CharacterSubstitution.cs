@@ -49,6 +49,7 @@ namespace ID3renamer.Renaming.Features
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
             int cnt = 0;
+            int done = 0;
 
             var files = FileSystem.GetMP3Files(RenamingConfiguration.Directory
                                               , RenamingConfiguration.Subdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly
@@ -59,7 +60,7 @@ namespace ID3renamer.Renaming.Features
             await Task.WhenAll(files.Select(async (file) =>
             {
                 // Interlocked numbers the tasks from 1 to files.Length in start order. The number
-                // chooses the folder-renaming task and the progress percentage.
+                // chooses the folder-renaming task.
                 int lcnt = Interlocked.Increment(ref cnt);
                 var signaled = false;
                 try
@@ -93,7 +94,7 @@ namespace ID3renamer.Renaming.Features
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming file {0} .", Path.GetFileName(file))).Wait();
                 }
 
-                progress.Report(new WorkingUnitProgress(lcnt * 100.0 / files.Length));
+                progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref done) * 100.0 / files.Length));
             })).ConfigureAwait(false);
         }
 

@@ -39,6 +39,7 @@ namespace ID3renamer.Renaming.Features
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
             int cnt = 0;
+            int done = 0;
 
             var files = FileSystem.GetMP3Files(RenamingConfiguration.Directory
                                                 , RenamingConfiguration.Subdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly
@@ -91,8 +92,8 @@ namespace ID3renamer.Renaming.Features
                         RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming file {0} .", Path.GetFileName(file))).Wait();
                 }
 
-                // The percentage follows start order: the 4th of 10 tasks reports 40.0.
-                progress.Report(new WorkingUnitProgress(lcnt * 100.0 / files.Length));
+                // The percentage follows finish order: the 4th of 10 tasks to finish reports 40.0.
+                progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref done) * 100.0 / files.Length));
             })).ConfigureAwait(false);
         }
     }

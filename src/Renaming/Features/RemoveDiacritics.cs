@@ -20,6 +20,7 @@ namespace ID3renamer.Renaming.Features
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
             var cnt = 0;
+            var done = 0;
             // Materialized to an array so the countdown size and progress denominator match the
             // exact number of files processed.
             var files = FileSystem.GetMP3Files(RenamingConfiguration.Directory, RenamingConfiguration.Subdirectories ? SearchOption.AllDirectories : SearchOption.TopDirectoryOnly, true).ToArray();
@@ -71,9 +72,8 @@ namespace ID3renamer.Renaming.Features
                         if (!signaled) countdown.Signal();
                         if (!RenamingConfiguration.IgnoreErrors) RenamingConfiguration.MessageBoxes.ErrorBoxAsync(string.Format("Error occured during renaming file {0} .", Path.GetFileName(file))).Wait();
                     }
-                    // Reports share of started files, e.g. 3 of 12 gives 25.0; calls can arrive
-                    // out of order.
-                    progress.Report(new WorkingUnitProgress(lcnt * 100.0 / files.Length));
+                    // Reports share of finished files, e.g. 3 of 12 gives 25.0.
+                    progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref done) * 100.0 / files.Length));
                 }))
                 .ConfigureAwait(false);
         }
