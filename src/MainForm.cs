@@ -239,7 +239,7 @@ namespace ID3renamer
 		}
 		private async Task PerformNewVersionCheckAsync(bool showMessageIfNoNewVersion, bool onBackground)
 		{
-			var check = new NewVersionCheck(AssemblyInfo.VersionVersion, UserConfig.Default.UI);
+			var check = new NewVersionCheck(AssemblyInfo.Version, UserConfig.Default.UI);
 			// Because of ConfigureAwait(false), the code after this line may run off the UI
 			// thread. Everything below goes through IMessageBoxes and no form control is touched
 			// directly.
@@ -339,7 +339,7 @@ namespace ID3renamer
 		#region Form
 		private void MainForm_Load(object sender, EventArgs e)
 		{
-			this.Text = String.Format("{0} {1} [© Example Author - www.product-site.example]", "ID3 renamer", AssemblyInfo.VersionVersion.ToString(3));
+			this.Text = String.Format("{0} {1} [© Example Author - www.product-site.example]", "ID3 renamer", AssemblyInfo.Version.ToString(3));
 			// The title is set and settings are loaded in Load, before the form is first shown, so
 			// saved position and size apply without a visible jump.
 			LoadConfig();

@@ -27,7 +27,7 @@ namespace ID3renamer.Net
             request.Timeout = (int) Timeout.TotalMilliseconds;
             // A null ContentType keeps the type WebClient set for posted form values.
             if (ContentType != null) request.ContentType = ContentType;
-            request.UserAgent = $"ID3 renamer v{AssemblyInfo.VersionVersion.ToString(3)}";
+            request.UserAgent = $"ID3 renamer v{AssemblyInfo.Version.ToString(3)}";
             return request;
         }
         

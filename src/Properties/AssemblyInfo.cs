@@ -19,6 +19,6 @@ namespace ID3renamer
     /// </summary>
     internal static class AssemblyInfo
     {
-        internal static readonly Version VersionVersion = typeof(AssemblyInfo).Assembly.GetName().Version;
+        internal static readonly Version Version = typeof(AssemblyInfo).Assembly.GetName().Version;
     }
 }

@@ -21,7 +21,7 @@ namespace ID3renamer.Tests
         private Task<NewVersionCheckResult> CheckWith(string data)
         {
             File.WriteAllText(StandInServer.VersionData, data);
-            return new NewVersionCheck(AssemblyInfo.VersionVersion, Guid.NewGuid()).CheckAsync();
+            return new NewVersionCheck(AssemblyInfo.Version, Guid.NewGuid()).CheckAsync();
         }
 
         [Fact]

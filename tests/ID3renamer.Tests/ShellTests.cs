@@ -31,7 +31,7 @@ namespace ID3renamer.Tests
                 {
                     // Closing the window saves the settings: the folder argument as the last folder,
                     // the formula back from the box it was loaded into.
-                    var title = "ID3 renamer " + AssemblyInfo.VersionVersion.ToString(3);
+                    var title = "ID3 renamer " + AssemblyInfo.Version.ToString(3);
                     for (int i = 0; i < 60 && !process.HasExited && !X11.CloseWindow(title); i++)
                         System.Threading.Thread.Sleep(500);
                     Assert.True(process.WaitForExit(30000));

@@ -29,7 +29,7 @@ namespace ID3renamer.Writing.Features.FreeDB
 				// Every command carries the hello handshake and protocol level 6, and the server
 				// expects both on each request.
 				return string.Format("{0}&hello=user+host.example+ID3_renamer+v{1}&proto=6",
-					command, AssemblyInfo.VersionVersion.ToString(3));
+					command, AssemblyInfo.Version.ToString(3));
 			}
 		}
 
