@@ -27,20 +27,20 @@ namespace ID3renamer.Configuration
             {
                 // Lines from index 2 onward form the server message. Index 0 is the greeting and
                 // index 1 is the version.
-                string[] sMessage = serverResponse.SkipWhile((string s, int i) => i < 2).ToArray();
+                string[] serverMessage = serverResponse.SkipWhile((string s, int i) => i < 2).ToArray();
                 // The server sends three components; ".0" adds a fourth so the comparison matches
                 // a four-part local version. For example, "1.4.2" becomes 1.4.2.0.
                 Version version = new Version(serverResponse[1] + ".0");
-                int val = version.CompareTo(this._versionOfID3renamer);
-                if (val > 0)
+                int comparison = version.CompareTo(this._versionOfID3renamer);
+                if (comparison > 0)
                 {
-                    return new NewVersionCheckResult(NewVersionCheckResultResult.LocalVersionOlder, version, sMessage);
+                    return new NewVersionCheckResult(NewVersionCheckResultResult.LocalVersionOlder, version, serverMessage);
                 }
-                if (val < 0)
+                if (comparison < 0)
                 {
-                    return new NewVersionCheckResult(NewVersionCheckResultResult.LocalVersionNewer, version, sMessage);
+                    return new NewVersionCheckResult(NewVersionCheckResultResult.LocalVersionNewer, version, serverMessage);
                 }
-                return new NewVersionCheckResult(NewVersionCheckResultResult.SameVersions, version, sMessage);
+                return new NewVersionCheckResult(NewVersionCheckResultResult.SameVersions, version, serverMessage);
             }
             return new NewVersionCheckResult(NewVersionCheckResultResult.Error, null, null);
         }

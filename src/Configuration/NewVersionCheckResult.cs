@@ -29,12 +29,12 @@ namespace ID3renamer.Configuration
         /// <summary>
         /// The call to this() initialises the struct before the auto-properties are assigned.
         /// </summary>
-        public NewVersionCheckResult(NewVersionCheckResultResult result, Version versionOnServer, string[] serverMesssage)
+        public NewVersionCheckResult(NewVersionCheckResultResult result, Version versionOnServer, string[] serverMessage)
             : this()
         {
             this.Result = result;
             this.VersionOnServer = versionOnServer;
-            this.ServerMessage = serverMesssage;
+            this.ServerMessage = serverMessage;
         }
     }
 }
