@@ -208,7 +208,7 @@ namespace ID3renamer
 			this.helpToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F1;
 			this.helpToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
 			this.helpToolStripMenuItem.Text = "Help";
-			this.helpToolStripMenuItem.Click += new System.EventHandler(this.helpToolStripMenuItem1_Click);
+			this.helpToolStripMenuItem.Click += new System.EventHandler(this.helpToolStripMenuItem_Click);
 			// 
 			// toolStripMenuItem1
 			// 
@@ -1140,7 +1140,7 @@ namespace ID3renamer
 			this.tsPathButton.Size = new System.Drawing.Size(30, 521);
 			this.tsPathButton.TabIndex = 1;
 			this.tsPathButton.Text = "toolStrip1";
-			this.tsPathButton.SizeChanged += new System.EventHandler(this.toolStrip1_SizeChanged);
+			this.tsPathButton.SizeChanged += new System.EventHandler(this.tsPathButton_SizeChanged);
 			// 
 			// btnPath
 			// 

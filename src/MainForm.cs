@@ -120,7 +120,7 @@ namespace ID3renamer
 			{
 				this.tabControl1.SelectedIndex = UserConfig.Default.LastTabIndex;
 			}
-			Func<String> gett = () =>
+			Func<String> lastDirectory = () =>
 				{
 					if (UserConfig.Default.LastDirectories && UserConfig.Default.LastSelectedDirectories != null && UserConfig.Default.LastSelectedDirectories.Count > 0)
 						return UserConfig.Default.LastSelectedDirectories[0];
@@ -128,9 +128,9 @@ namespace ID3renamer
 						return String.Empty;
 				};
 			// A positional command-line argument takes precedence over the remembered directory.
-			// The ?? operator calls gett only when that argument is null, so the saved setting is
+			// The ?? operator calls lastDirectory only when that argument is null, so the saved setting is
 			// not read at all when a path is given.
-			this.WorkingPath.CurrentPath = CommandLineArgumentsParser.GetPositionalArgument(0) ?? gett();
+			this.WorkingPath.CurrentPath = CommandLineArgumentsParser.GetPositionalArgument(0) ?? lastDirectory();
 			if (UserConfig.Default.SaveAppWindowPos)
 			{
 				this.Location = UserConfig.Default.AppWindowPos;
@@ -266,8 +266,8 @@ namespace ID3renamer
 					// In the format string, {0} is a line break, {1} is the server message and {2}
 					// is the server version. ToString(3) keeps three components, for example
 					// 7.4.1.
-					var qret = await this.MessageBoxes.QuestionBoxAsync(String.Format("There's a new version ({2}) available:{0}{1}{0}Do you want to go to site to download it?", Environment.NewLine, result.ServerMessage.WrapStringArray(), result.VersionOnServer.ToString(3)));
-					if (qret)
+					var goToSite = await this.MessageBoxes.QuestionBoxAsync(String.Format("There's a new version ({2}) available:{0}{1}{0}Do you want to go to site to download it?", Environment.NewLine, result.ServerMessage.WrapStringArray(), result.VersionOnServer.ToString(3)));
+					if (goToSite)
 					{
 						OpenUrl("http://www.product-site.example/");
 					}
@@ -456,8 +456,8 @@ namespace ID3renamer
 		{
 			// Confirmation is asked before the path is checked, so the question appears even when
 			// nothing will run.
-			var ret = await this.MessageBoxes.QuestionBoxAsync("Are you sure?");
-			if (ret && this.WorkingPath.IsCurrentPathValid)
+			var confirmed = await this.MessageBoxes.QuestionBoxAsync("Are you sure?");
+			if (confirmed && this.WorkingPath.IsCurrentPathValid)
 			{
 				var remove = new TagRemove(UserConfig.Default.MP3FileConfiguration,
 					new TagRemoveConfiguration(
@@ -706,7 +706,7 @@ namespace ID3renamer
 			{
 				// These searching forms receive the field texts and usage as they are at click
 				// time. Edits made to the main form while the dialog is open do not reach it.
-				using (var fag = new Writing.Features.FreeDB.FreeDBSearchingForm(UserConfig.Default.MP3FileConfiguration,
+				using (var freeDBForm = new Writing.Features.FreeDB.FreeDBSearchingForm(UserConfig.Default.MP3FileConfiguration,
 						this.MessageBoxes,
 						this.WorkingPath.CurrentPath,
 						UserConfig.Default.SubDirs,
@@ -716,7 +716,7 @@ namespace ID3renamer
 						TextsAndUsage(),
 						UserConfig.Default.FreeDBServer))
 				{
-					fag.ShowDialog();
+					freeDBForm.ShowDialog();
 				}
 			}
 		}
@@ -743,7 +743,7 @@ namespace ID3renamer
 		#endregion
 		#region Help
 
-		private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void helpToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			OpenUrl("http://www.product-site.example/help");
 		}
@@ -859,7 +859,7 @@ namespace ID3renamer
 				}
 			}
 		}
-		private void toolStrip1_SizeChanged(object sender, EventArgs e)
+		private void tsPathButton_SizeChanged(object sender, EventArgs e)
 		{
 			// The path button is kept 3 pixels shorter than its tool strip, so a 521-pixel strip
 			// gives a 518-pixel button.
