@@ -3,10 +3,6 @@
  * indexer using the field constants below as indexes.
  */
 namespace ID3renamer.Common {
-    #region using
-
-    #endregion using
-
     /// <summary>
     ///     Represents texts and usage info to fields.
     /// </summary>

@@ -91,11 +91,9 @@ namespace ID3renamer.Common
 
 		private string ReplaceReservedCharacters(string s)
 		{
-			var charsHandledByMe = CharsHandledByMe;
-
 			// Except drops the nine handled characters and any duplicates, leaving control
 			// characters and whatever else the platform reports.
-			var unhandledInvalidChars = Path.GetInvalidFileNameChars().Except(charsHandledByMe);
+			var unhandledInvalidChars = Path.GetInvalidFileNameChars().Except(CharsHandledByMe);
 
 			foreach (var invalidChar in unhandledInvalidChars)
 			{

@@ -73,12 +73,10 @@ namespace ID3renamer.Configuration {
         {
             get
             {
-                var config = new MP3FileConfiguration
+                return new MP3FileConfiguration
                 {
                     ID3v2Configuration = ID3v2Configuration.Create(this.ID3v2NotUnicode),
                 };
-
-                return config;
             }
         }
         #endregion
