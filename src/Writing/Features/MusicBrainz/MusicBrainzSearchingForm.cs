@@ -64,7 +64,7 @@ namespace ID3renamer.Writing.Features.MusicBrainz
 			lvAlbums.Items.Add(message);
 		}
 
-		private void SearchSuccesfullyCompleted()
+		private void SearchSuccessfullyCompleted()
 		{
 			btnContinue.Enabled = true;
 			btnAlbumDetail.Enabled = true;
@@ -148,7 +148,7 @@ namespace ID3renamer.Writing.Features.MusicBrainz
 						lvAlbums.Items.Add(string.Format("{0} / {1}", album.Artist, album.Title));
 					}
 
-					SearchSuccesfullyCompleted();
+					SearchSuccessfullyCompleted();
 					// Selecting the first row gives Continue and Album detail a selection to work
 					// on straight away.
 					lvAlbums.Items[0].Selected = true;

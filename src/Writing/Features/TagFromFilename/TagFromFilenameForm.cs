@@ -39,7 +39,7 @@ namespace ID3renamer.Writing.Features.TagFromFilename
 		/// Disables the label, edit box and result label of every tag field whose slot is null. The
 		/// slot indices must match those in PrepareFieldsTextsAndUsage.
 		/// </summary>
-		private void CreateEditsForMatches(FieldsTextsAndUsage fieldsTextsAndUsage)
+		private void DisableUnusedFields(FieldsTextsAndUsage fieldsTextsAndUsage)
 		{
 			if (fieldsTextsAndUsage[0] == null)
 			{
@@ -363,7 +363,7 @@ namespace ID3renamer.Writing.Features.TagFromFilename
 		/// A null slot marks a tag field as unused. Only used slots get the pattern text, so null
 		/// slots stay null for the batch job. Slot 3 is track and slot 4 is year, so the index
 		/// order differs from the order on screen. The same mapping is used in
-		/// CreateEditsForMatches.
+		/// DisableUnusedFields.
 		/// </summary>
 		private void PrepareFieldsTextsAndUsage(ref FieldsTextsAndUsage fieldsTextsAndUsage)
 		{
@@ -476,7 +476,7 @@ namespace ID3renamer.Writing.Features.TagFromFilename
 		/// </summary>
 		private void TagFromFilenameForm_Load(object sender, EventArgs e)
 		{
-			CreateEditsForMatches(_fieldsTextsAndUsage);
+			DisableUnusedFields(_fieldsTextsAndUsage);
 			RefreshRandomFile();
 			LoadConfig();
 		}
