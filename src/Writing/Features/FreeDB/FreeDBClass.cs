@@ -127,14 +127,14 @@ namespace ID3renamer.Writing.Features.FreeDB
 
 		public async Task<Tuple<bool, string[]>> FreeDBRequestAsync(string data)
 		{
-			string[] str = await PostDataAsync(data).ConfigureAwait(false);
+			string[] lines = await PostDataAsync(data).ConfigureAwait(false);
 
-			if (str.Length > 0) {
+			if (lines.Length > 0) {
 				// The first line holds the status code. Codes starting with 3, 4 or 5 and an empty
 				// first line all count as failure, so only other codes, such as the 2xx success
 				// codes, are passed on.
-				if ((((str[0] != string.Empty) && (str[0][0] != '4')) && ((str[0][0] != '5') && (str[0][0] != '3'))))
-					return Tuple.Create(true, str);
+				if ((((lines[0] != string.Empty) && (lines[0][0] != '4')) && ((lines[0][0] != '5') && (lines[0][0] != '3'))))
+					return Tuple.Create(true, lines);
 			}
 
 			return Tuple.Create(false, (string[])null);

@@ -59,10 +59,10 @@ namespace ID3renamer.Writing.Features.FreeDB
 				Match match = regex.Match(albumDetailResponse[i]);
 
 				if (match.Success) {
-					int? group2Value = null;
+					int? trackIndex = null;
 
 					if (match.Groups[2].Value != string.Empty)
-						group2Value = int.Parse(match.Groups[2].Value);
+						trackIndex = int.Parse(match.Groups[2].Value);
 
 					switch (match.Groups[1].Value) {
 						case "DTITLE":
@@ -85,14 +85,14 @@ namespace ID3renamer.Writing.Features.FreeDB
 							// ForceInsert places each value at its track index whatever order the
 							// lines arrive in, and the track artist stays empty when there is no "
 							// / ".
-							info.Titles.ForceInsert(group2Value.Value, tmatch.Groups[1].Value);
-							info.TitleArtists.ForceInsert(group2Value.Value, tmatch.Groups[3].Value);
+							info.Titles.ForceInsert(trackIndex.Value, tmatch.Groups[1].Value);
+							info.TitleArtists.ForceInsert(trackIndex.Value, tmatch.Groups[3].Value);
 							break;
 
 						case "EXTT":
 							// A long comment can span several EXTT lines with the same index, so
 							// the pieces are joined in order.
-							info.ExtTitles.ForceInsert(group2Value.Value, (info.ExtTitles.ElementAtOrDefault(group2Value.Value) ?? string.Empty) + match.Groups[3].Value);
+							info.ExtTitles.ForceInsert(trackIndex.Value, (info.ExtTitles.ElementAtOrDefault(trackIndex.Value) ?? string.Empty) + match.Groups[3].Value);
 							break;
 					}
 				}

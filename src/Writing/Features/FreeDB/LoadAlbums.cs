@@ -94,10 +94,10 @@ namespace ID3renamer.Writing.Features.FreeDB
 
 			if (tuple.Item1) {
 				// The disc id is the last space-separated word of the status line.
-				string str = Regex.Match(tuple.Item2[0], @"([^ ]+)$").Groups[1].Value;
+				string discId = Regex.Match(tuple.Item2[0], @"([^ ]+)$").Groups[1].Value;
 				progress.Report(new WorkingUnitProgress(83));
 
-				tuple = await freedb.FreeDBRequestAsync(freedb.CddbQuery(str, offsets, totalLength)).ConfigureAwait(false);
+				tuple = await freedb.FreeDBRequestAsync(freedb.CddbQuery(discId, offsets, totalLength)).ConfigureAwait(false);
 
 				if (tuple.Item1) {
 					Result = new List<AlbumBasicInfo>();

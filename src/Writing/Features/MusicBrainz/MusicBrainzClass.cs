@@ -81,10 +81,10 @@ namespace ID3renamer.Writing.Features.MusicBrainz
                                 {
                                     var tid = new Guid(t.Attribute(name: "id").Value);
                                     var tname = t.Element(name: XName.Get("title", xns)).Value;
-                                    var tlength_element = t.Element(name: XName.Get("duration", xns));
+                                    var tlengthElement = t.Element(name: XName.Get("duration", xns));
                                     // Duration is in milliseconds; a track without one gets a null
                                     // length.
-                                    var tlength = tlength_element.SafeMemberAccess(d => (TimeSpan?)TimeSpan.FromMilliseconds(int.Parse(d.Value, CultureInfo.InvariantCulture)));
+                                    var tlength = tlengthElement.SafeMemberAccess(d => (TimeSpan?)TimeSpan.FromMilliseconds(int.Parse(d.Value, CultureInfo.InvariantCulture)));
                                     return new AlbumDetailedInfoTrack(tid, tname, tlength);
                                 }).ToArray()));
             }
