@@ -57,7 +57,7 @@ namespace ID3renamer.Writing.Features {
                 }
                 // Example: the 3rd of 4 files to finish reports 75. Failed files are reported too,
                 // so the count still reaches the total.
-                progress.Report(new WorkingUnitProgress((Interlocked.Increment(ref cnt) * 100.0) / (double)files.Length));
+                progress.Report(new WorkingUnitProgress((Interlocked.Increment(ref cnt) * 100.0) / files.Length));
             })).ConfigureAwait(false);
         }
 

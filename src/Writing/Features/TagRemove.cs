@@ -60,7 +60,7 @@ namespace ID3renamer.Writing.Features {
                     }
                 }
                 // The count is taken when a file finishes, so the percentage tracks finished files.
-                progress.Report(new WorkingUnitProgress((Interlocked.Increment(ref cnt) * 100.0) / (double)files.Length));
+                progress.Report(new WorkingUnitProgress((Interlocked.Increment(ref cnt) * 100.0) / files.Length));
             })).ConfigureAwait(false);
         }
 

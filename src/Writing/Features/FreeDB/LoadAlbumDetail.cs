@@ -130,9 +130,7 @@ namespace ID3renamer.Writing.Features.FreeDB
 
 				string[] lines = FreeDBClass.ProcessData(File.ReadAllText(Configuration.Filename));
 
-				AlbumDetailedInfo albumInfo = LoadAlbumDetail.ParseReply(lines);
-
-				AlbumInfo = albumInfo;
+				AlbumInfo = LoadAlbumDetail.ParseReply(lines);
 				progress.Report(new WorkingUnitProgress(100));
 			});
 		}
