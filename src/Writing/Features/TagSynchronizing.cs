@@ -98,20 +98,20 @@ namespace ID3renamer.Writing.Features
         private void Synchronize1To2(MP3File mf)
         {
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Title] != null) mf.ID3v2.Title = mf.ID3v1.Title;
+                FieldsTextsAndUsage[ID3v1Field.Title] != null) mf.ID3v2.Title = mf.ID3v1.Title;
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Artist] != null) mf.ID3v2.Artist = mf.ID3v1.Artist;
+                FieldsTextsAndUsage[ID3v1Field.Artist] != null) mf.ID3v2.Artist = mf.ID3v1.Artist;
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Album] != null) mf.ID3v2.Album = mf.ID3v1.Album;
+                FieldsTextsAndUsage[ID3v1Field.Album] != null) mf.ID3v2.Album = mf.ID3v1.Album;
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Year] != null) mf.ID3v2.Year = mf.ID3v1.Year;
+                FieldsTextsAndUsage[ID3v1Field.Year] != null) mf.ID3v2.Year = mf.ID3v1.Year;
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Comment] != null) mf.ID3v2.Comment = mf.ID3v1.Comment;
+                FieldsTextsAndUsage[ID3v1Field.Comment] != null) mf.ID3v2.Comment = mf.ID3v1.Comment;
             // The numeric version-1 track is stored as text in version 2, e.g. 7 becomes "7".
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Track] != null) mf.ID3v2.Track = mf.ID3v1.Track.ToString();
+                FieldsTextsAndUsage[ID3v1Field.Track] != null) mf.ID3v2.Track = mf.ID3v1.Track.ToString();
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Genre] != null) mf.ID3v2.Genre = mf.ID3v1.GenreName;
+                FieldsTextsAndUsage[ID3v1Field.Genre] != null) mf.ID3v2.Genre = mf.ID3v1.GenreName;
         }
 
         /// <summary>
@@ -120,21 +120,21 @@ namespace ID3renamer.Writing.Features
         private void Synchronize2To1(MP3File mf)
         {
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Title] != null) mf.ID3v1.Title = mf.ID3v2.Title;
+                FieldsTextsAndUsage[ID3v1Field.Title] != null) mf.ID3v1.Title = mf.ID3v2.Title;
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Artist] != null) mf.ID3v1.Artist = mf.ID3v2.Artist;
+                FieldsTextsAndUsage[ID3v1Field.Artist] != null) mf.ID3v1.Artist = mf.ID3v2.Artist;
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Album] != null) mf.ID3v1.Album = mf.ID3v2.Album;
+                FieldsTextsAndUsage[ID3v1Field.Album] != null) mf.ID3v1.Album = mf.ID3v2.Album;
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Year] != null) mf.ID3v1.Year = mf.ID3v2.Year;
+                FieldsTextsAndUsage[ID3v1Field.Year] != null) mf.ID3v1.Year = mf.ID3v2.Year;
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Comment] != null) mf.ID3v1.Comment = mf.ID3v2.Comment;
+                FieldsTextsAndUsage[ID3v1Field.Comment] != null) mf.ID3v1.Comment = mf.ID3v2.Comment;
             // Track is taken from TrackTrack and converted by ID3v1.ParseTrack, since the
             // version-1 field is numeric.
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Track] != null) mf.ID3v1.Track = ID3v1.ParseTrack(mf.ID3v2.TrackTrack);
+                FieldsTextsAndUsage[ID3v1Field.Track] != null) mf.ID3v1.Track = ID3v1.ParseTrack(mf.ID3v2.TrackTrack);
             if (TagSynchronizingConfiguration.
-                FieldsTextsAndUsage[(int)ID3v1Field.Genre] != null) mf.ID3v1.GenreName = mf.ID3v2.Genre;
+                FieldsTextsAndUsage[ID3v1Field.Genre] != null) mf.ID3v1.GenreName = mf.ID3v2.Genre;
         }
     }
 }

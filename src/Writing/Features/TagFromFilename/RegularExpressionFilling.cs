@@ -40,56 +40,56 @@ namespace ID3renamer.Writing.Features.TagFromFilename
             var reg = new Regex(RegularExpressionFillingConfiguration.RegularExpressionPattern);
 
             #region Заполнение тэга
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Artist] != null)
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Artist] != null)
                 fileInfo.ID3v1.Artist = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Artist]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Album] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Artist]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Album] != null)
                 fileInfo.ID3v1.Album = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Album]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Title] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Album]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Title] != null)
                 fileInfo.ID3v1.Title = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Title]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Year] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Title]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Year] != null)
                 fileInfo.ID3v1.Year = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Year]);
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Year]);
             // The text result is turned into the numeric version-1 track with ID3v1.ParseTrack.
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Track] != null)
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Track] != null)
                 fileInfo.ID3v1.Track = ID3v1.ParseTrack(reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Track]));
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Genre] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Track]));
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Genre] != null)
                 fileInfo.ID3v1.GenreName = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Genre]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Comment] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Genre]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Comment] != null)
                 fileInfo.ID3v1.Comment = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Comment]);
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Comment]);
             #endregion
         }
 
@@ -102,106 +102,106 @@ namespace ID3renamer.Writing.Features.TagFromFilename
             var reg = new Regex(RegularExpressionFillingConfiguration.RegularExpressionPattern);
 
             #region Заполнение тэга
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Artist] != null)
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Artist] != null)
                 fileInfo.ID3v2.Artist = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Artist]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Album] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Artist]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Album] != null)
                 fileInfo.ID3v2.Album = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Album]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Title] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Album]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Title] != null)
                 fileInfo.ID3v2.Title = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Title]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Year] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Title]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Year] != null)
                 fileInfo.ID3v2.Year = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Year]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Track] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Year]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Track] != null)
                 fileInfo.ID3v2.Track = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Track]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Genre] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Track]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Genre] != null)
                 fileInfo.ID3v2.Genre = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Genre]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Comment] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Genre]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Comment] != null)
                 fileInfo.ID3v2.Comment = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v1Field.Comment]);
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v1Field.Comment]);
             // Version-2-only fields are looked up by ID3v2Field indexes in the same
             // FieldsTextsAndUsage array as the shared fields.
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.AlbumArtist] != null)
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.AlbumArtist] != null)
                 fileInfo.ID3v2.AlbumArtist = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.AlbumArtist]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Composer] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.AlbumArtist]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Composer] != null)
                 fileInfo.ID3v2.Composer = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Composer]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Copyright] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Composer]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Copyright] != null)
                 fileInfo.ID3v2.Copyright = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Copyright]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Link] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Copyright]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Link] != null)
                 fileInfo.ID3v2.Link = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Link]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Language] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Link]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Language] != null)
                 fileInfo.ID3v2.Language = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Language]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Encoder] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Language]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Encoder] != null)
                 fileInfo.ID3v2.Encoder = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.Encoder]);
-            if (WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.DiscNumber] != null)
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.Encoder]);
+            if (WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.DiscNumber] != null)
                 fileInfo.ID3v2.DiscNumber = reg.Match(
                     StripFileName(
                         fileName,
                         RegularExpressionFillingConfiguration.ExcludeExtension,
                         RegularExpressionFillingConfiguration.UseFullPath))
-                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[(int)ID3v2Field.DiscNumber]);
+                    .ResultIfMatched(WritingConfiguration.FieldsTextsAndUsage[ID3v2Field.DiscNumber]);
             #endregion
         }
 
