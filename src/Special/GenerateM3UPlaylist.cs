@@ -150,7 +150,7 @@ namespace ID3renamer.Special
                     }
                 }
 
-                progress.Report(new WorkingUnitProgress(((double)Interlocked.Increment(ref cnt)) * 100.0 / ((double)total)));
+                progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref cnt) * 100.0 / total));
 
             })).ConfigureAwait(false);
 
@@ -173,7 +173,7 @@ namespace ID3renamer.Special
             {
                 // cnt continues from the reading phase, so this loop carries progress from about
                 // half toward the end.
-                progress.Report(new WorkingUnitProgress((++cnt) * 100.0 / ((double)total)));
+                progress.Report(new WorkingUnitProgress(++cnt * 100.0 / total));
 
                 if (Configuration.PlaylistOptions.Type == M3UPlaylistType.Extended)
                     builder.AppendLine("#EXTINF:" + ((int)item.Duration.TotalSeconds) + "," + item.Title);
@@ -187,7 +187,7 @@ namespace ID3renamer.Special
             // so the task completes either way.
             try
             {
-                progress.Report(new WorkingUnitProgress((++cnt) * 100.0 / ((double)total)));
+                progress.Report(new WorkingUnitProgress(++cnt * 100.0 / total));
                 // M3U8 uses UTF-8 and M3U uses ISO-8859-1, both without a byte order mark;
                 // characters outside ISO-8859-1 do not survive in M3U.
                 using (StreamWriter writer = new StreamWriter(Configuration.OutputFile, false, Configuration.PlaylistOptions.M3U8 ? EncodingUTF8 : ID3v2.ISOEncoding))
