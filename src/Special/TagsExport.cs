@@ -49,13 +49,13 @@ namespace ID3renamer.Special
             // files array.
             var elements = await Task.WhenAll(files.Select(async file =>
             {
-                XElement xelement = null;
+                XElement tagElement = null;
                 try
                 {
                     MP3File mf = await MP3File.ReadFromFileAsync(file, MP3FileConfiguration).ConfigureAwait(false);
                     // Both paths are stored so an import can match files by full path, by relative
                     // path or by file name alone.
-                    xelement = new XElement("Tag", new XAttribute("RelativePath", FileSystem.CreateRelativePath(file, Configuration.Directory)),
+                    tagElement = new XElement("Tag", new XAttribute("RelativePath", FileSystem.CreateRelativePath(file, Configuration.Directory)),
                         new XAttribute("FullPath", file),
                         Configuration.Tags.HasFlag(TagsUsage.ID3v1) ? mf.ID3v1.Exists ? GetID3v1XMLPart(mf) : new XElement("ID3v1") : new XElement("ID3v1"),
                         Configuration.Tags.HasFlag(TagsUsage.ID3v2) ? mf.ID3v2.Exists ? GetID3v2XMLPart(mf) : new XElement("ID3v2") : new XElement("ID3v2"));
@@ -65,12 +65,12 @@ namespace ID3renamer.Special
                     if (!Configuration.IgnoreErrors) { Configuration.MessageBoxes.ErrorBoxAsync(string.Format("Could not read the file {0} .", Path.GetFileName(file))).Wait(); }
                     // A failed file yields null; XContainer.Add skips nulls, so that file just has
                     // no entry in the output.
-                    xelement = null;
+                    tagElement = null;
                 }
                 // The counter is shared by concurrent reads, so it is incremented atomically as
                 // each file finishes.
                 progress.Report(new WorkingUnitProgress(Interlocked.Increment(ref cnt) * 100d / total));
-                return xelement;
+                return tagElement;
             })).ConfigureAwait(false);
 
             XElement root = new XElement("Tags");

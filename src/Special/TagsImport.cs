@@ -68,19 +68,19 @@ namespace ID3renamer.Special
                     // Files without a matching entry are left unchanged and are not written, and
                     // they make no final progress report.
                     if (fileElement == null) { return; }
-                    XElement element3v1 = fileElement.Element("ID3v1");
-                    XElement element3v2 = fileElement.Element("ID3v2");
+                    XElement id3v1Element = fileElement.Element("ID3v1");
+                    XElement id3v2Element = fileElement.Element("ID3v2");
 
                     // An empty ID3v1 element from the export still passes this check; missing
                     // children keep their current values.
-                    if (WritingConfiguration.Tags.HasFlag(TagsUsage.ID3v1) && element3v1 != null)
+                    if (WritingConfiguration.Tags.HasFlag(TagsUsage.ID3v1) && id3v1Element != null)
                     {
-                        ProcessID3v1(mf, element3v1);
+                        ProcessID3v1(mf, id3v1Element);
                     }
 
-                    if (WritingConfiguration.Tags.HasFlag(TagsUsage.ID3v2) && element3v2 != null)
+                    if (WritingConfiguration.Tags.HasFlag(TagsUsage.ID3v2) && id3v2Element != null)
                     {
-                        ProcessID3v2(mf, element3v2);
+                        ProcessID3v2(mf, id3v2Element);
                     }
 
                     // The file is written even when neither tag version was selected or present.
