@@ -18,7 +18,7 @@ namespace ID3renamer.Special
     internal class GenerateM3UPlaylist : WorkingUnit
     {
         /// <summary>
-        /// Gets configuration that are used for processing.
+        /// Gets configuration that is used while reading the files.
         /// </summary>
         protected MP3FileConfiguration MP3FileConfiguration
         {
@@ -50,7 +50,7 @@ namespace ID3renamer.Special
         /// Executes current working unit.
         /// </summary>
         /// <param name="progress">
-        /// Interface that sould be used during the progress reporting.
+        /// Interface that should be used during the progress reporting.
         /// </param>
         /// <returns>
         /// Returns asynchronous action.
@@ -180,8 +180,6 @@ namespace ID3renamer.Special
 
                 builder.AppendLine(Configuration.PlaylistOptions.UseFullPath ? item.FileName : FileSystem.CreateRelativePath(item.FileName, Configuration.Directory));
             }
-
-            
 
             // Any failure while writing the file is reported in a message box and is not rethrown,
             // so the task completes either way.

@@ -107,7 +107,7 @@ namespace ID3renamer.Special
         }
 
         /// <summary>
-        /// Gets the <see cref="System.IO.FileInfo"/> of the current item.
+        /// Gets the full path of the item's file.
         /// </summary>
         public string FileName
         {
