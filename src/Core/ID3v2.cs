@@ -105,7 +105,7 @@ namespace ID3renamer.Core
                 _tagInfo.Flags = 0;
                 _tagInfo.Exists = true;
                 _tagInfo.ID = ID3v2ID;
-                _tagInfo.Version = 3;
+                _tagInfo.Version = Version2_3;
                 _tagInfo.Revision = 0;
             }
 
@@ -157,7 +157,7 @@ namespace ID3renamer.Core
             dataSize += paddingSize;
 
             headerByte.AddRange(Encoding.ASCII.GetBytes(ID3v2ID));
-            headerByte.AddRange(new Byte[] { 3, 0 }); //version 3 revision 0
+            headerByte.AddRange(new Byte[] { Version2_3, 0 }); //version 3 revision 0
             headerByte.Add(0); //without any flags
             headerByte.AddRange(WriteInt28(dataSize - TagHeaderLength)); //tag size is known as BE syncsafe integer (4 bytes)
 
@@ -315,7 +315,7 @@ namespace ID3renamer.Core
         {
             using (Stream inputStream = new BufferedStream(new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read), 16384))
             {
-                inputStream.Seek(10, SeekOrigin.Begin);
+                inputStream.Seek(TagHeaderLength, SeekOrigin.Begin);
                 Byte[] header = new Byte[Frame34HeaderLength];
                 inputStream.Read(header, 0, Frame34HeaderLength);
                 while (!IsValid34FrameBeginning(header))
