@@ -87,21 +87,21 @@ namespace ID3renamer.Core
         public Boolean SaveToFile(String fileName)
         {
             Boolean needRewrite;
-            List<Byte> headerBytes = new List<Byte>();
+            List<Byte> tagBytes = new List<Byte>();
             TagInfo2 info = new TagInfo2();
             ReadHeader(fileName, info);
             
-            PrepareDataForWriting(info, headerBytes, out needRewrite);
+            PrepareDataForWriting(info, tagBytes, out needRewrite);
 
             Boolean success;
             if (needRewrite)
-                success = RebuildFile(fileName, headerBytes.ToArray());
+                success = RebuildFile(fileName, tagBytes.ToArray());
             else
-                success = ReplaceTag(fileName, headerBytes.ToArray());
+                success = ReplaceTag(fileName, tagBytes.ToArray());
             
             if (success)
             {
-                _tagInfo.TagSize = headerBytes.Count;
+                _tagInfo.TagSize = tagBytes.Count;
                 _tagInfo.Flags = 0;
                 _tagInfo.Exists = true;
                 _tagInfo.ID = ID3v2ID;
@@ -123,7 +123,7 @@ namespace ID3renamer.Core
             return false;
         }
 
-        private void PrepareDataForWriting(TagInfo2 tagInfo, List<Byte> headerByte, out Boolean needRewrite)
+        private void PrepareDataForWriting(TagInfo2 tagInfo, List<Byte> tagBytes, out Boolean needRewrite)
         {
             Int32 paddingSize = 0;
             Int32 dataSize = TagHeaderLength;
@@ -156,21 +156,21 @@ namespace ID3renamer.Core
 
             dataSize += paddingSize;
 
-            headerByte.AddRange(Encoding.ASCII.GetBytes(ID3v2ID));
-            headerByte.AddRange(new Byte[] { Version2_3, 0 }); //version 3 revision 0
-            headerByte.Add(0); //without any flags
-            headerByte.AddRange(WriteInt28(dataSize - TagHeaderLength)); //tag size is known as BE syncsafe integer (4 bytes)
+            tagBytes.AddRange(Encoding.ASCII.GetBytes(ID3v2ID));
+            tagBytes.AddRange(new Byte[] { Version2_3, 0 }); //version 3 revision 0
+            tagBytes.Add(0); //without any flags
+            tagBytes.AddRange(WriteInt28(dataSize - TagHeaderLength)); //tag size is known as BE syncsafe integer (4 bytes)
 
             foreach (Frame item in _frames.Values)
             {
-                headerByte.AddRange(Encoding.ASCII.GetBytes(item.FrameHeader.ID));
-                headerByte.AddRange(WriteInt32(item.FrameData.BinaryContent.Length + (item.FrameEncoding != null ? 1 : 0)));
-                headerByte.AddRange(new Byte[2]);
+                tagBytes.AddRange(Encoding.ASCII.GetBytes(item.FrameHeader.ID));
+                tagBytes.AddRange(WriteInt32(item.FrameData.BinaryContent.Length + (item.FrameEncoding != null ? 1 : 0)));
+                tagBytes.AddRange(new Byte[2]);
                 if (item.FrameEncoding != null)
-                    headerByte.Add(GetFrameEncodingNumber(item.FrameEncoding));
-                headerByte.AddRange(item.FrameData.BinaryContent);
+                    tagBytes.Add(GetFrameEncodingNumber(item.FrameEncoding));
+                tagBytes.AddRange(item.FrameData.BinaryContent);
             }
-            headerByte.AddRange(new byte[paddingSize]);
+            tagBytes.AddRange(new byte[paddingSize]);
         }
 
         private void SetTagItem(Byte[] header, Byte[] data)
