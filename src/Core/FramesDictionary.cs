@@ -13,9 +13,9 @@ namespace ID3renamer.Core
     {
         public string GetTextValueOrEmpty(string key)
         {
-            if (base.ContainsKey(key))
+            if (ContainsKey(key))
             {
-                Frame frame = base[key];
+                Frame frame = this[key];
                 return DecodeText(frame.FrameEncoding, frame.FrameData.BinaryContent, 0, frame.FrameData.BinaryContent.Length);
             }
             return string.Empty;
@@ -34,7 +34,7 @@ namespace ID3renamer.Core
             }
             byte[] preamble = encoding.GetPreamble();
             int preambleLength = count >= preamble.Length && bytes.Skip(index).Take(preamble.Length).SequenceEqual(preamble) ? preamble.Length : 0;
-            return encoding.GetString(bytes, index + preambleLength, count - preambleLength).TrimEnd(new char[1]);
+            return encoding.GetString(bytes, index + preambleLength, count - preambleLength).TrimEnd('\0');
         }
 
         /// <summary>
@@ -45,11 +45,11 @@ namespace ID3renamer.Core
         {
             if (value == null)
             {
-                base.Remove(id);
+                Remove(id);
             }
             else
             {
-                if (!base.ContainsKey(id))
+                if (!ContainsKey(id))
                 {
                     AddNonexistingFrame(id, defaultEncodingForNew);
                 }
@@ -59,23 +59,22 @@ namespace ID3renamer.Core
 
         private void AddNonexistingFrame(string id, Encoding encoding)
         {
-            Frame value = new Frame();
-            value.FrameHeader.ID = id;
-            value.FrameHeader.StatusFlags = 0;
-            value.FrameHeader.FormatFlags = 0;
-            value.FrameEncoding = encoding;
-            base.Add(value.FrameHeader.ID, value);
+            Frame newFrame = new Frame();
+            newFrame.FrameHeader.ID = id;
+            newFrame.FrameHeader.StatusFlags = 0;
+            newFrame.FrameHeader.FormatFlags = 0;
+            newFrame.FrameEncoding = encoding;
+            Add(newFrame.FrameHeader.ID, newFrame);
         }
 
         private void InsertFrameContent(string id, string prefix, string value)
         {
-            byte[] bytes = base[id].FrameEncoding.GetBytes(prefix);
-            byte[] preamble = base[id].FrameEncoding.GetPreamble();
-            byte[] bytes2 = base[id].FrameEncoding.GetBytes(value);
+            byte[] prefixBytes = this[id].FrameEncoding.GetBytes(prefix);
+            byte[] preamble = this[id].FrameEncoding.GetPreamble();
+            byte[] valueBytes = this[id].FrameEncoding.GetBytes(value);
             // Byte order is prefix, then preamble, then value; frames with a prefix (COMM, WXXX)
             // are read past their prefix before the preamble is looked for.
-            base[id].FrameData.BinaryContent = (from b in new byte[0].Concat(bytes).Concat(preamble).Concat(bytes2)
-                                                select b).ToArray();
+            this[id].FrameData.BinaryContent = prefixBytes.Concat(preamble).Concat(valueBytes).ToArray();
         }
     }
 }
