@@ -36,7 +36,7 @@ namespace ID3renamer.Core
 
         private const Int32 TagV1Size = 128;
         private const Int32 MP3FrameBuffer = 4;
-        private const Int32 _amounToShift = 1;
+        private const Int32 AmountToShift = 1;
 
         private Int64 _MP3FileStart;
         private Int64 _MP3FileEnd;
@@ -115,8 +115,8 @@ namespace ID3renamer.Core
                     inputStream.Read(buffer, 0, buffer.Length);
                     while (!IsValidFrame(buffer) && inputStream.Position < inputStream.Length)
                     {
-                        shiftArray(buffer);
-                        buffer[buffer.Length - _amounToShift] = (Byte)inputStream.ReadByte();
+                        ShiftArray(buffer);
+                        buffer[buffer.Length - AmountToShift] = (Byte)inputStream.ReadByte();
                     }
 
                     if (!IsValidFrame(buffer))
@@ -169,7 +169,7 @@ namespace ID3renamer.Core
             }
         }
 
-        private void shiftArray(Byte[] frameHeader)
+        private void ShiftArray(Byte[] frameHeader)
         {
             for (Int32 i = 1; i < frameHeader.Length; i++)
             {
