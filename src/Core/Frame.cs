@@ -10,7 +10,7 @@ namespace ID3renamer.Core
     {
         #region Properties
         /// <summary>
-        /// Represents reading and writing of the tag's header data.
+        /// Represents reading and writing of the frame's header data.
         /// <para>A tag can store other data in its header, but ID3renamer "abuses" this header simply for frame IDs.</para>
         /// </summary>
         public FrameHeader FrameHeader
@@ -28,7 +28,7 @@ namespace ID3renamer.Core
             get { return _frameData; }
         }
         /// <summary>
-        /// Indicates the encoding of Frame's Title content.
+        /// Indicates the encoding of the frame's text content.
         /// </summary>
         public Encoding FrameEncoding
         {
