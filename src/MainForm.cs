@@ -666,7 +666,7 @@ namespace ID3renamer
 			{
 				var wo = new Renaming.Features.RemoveDiacritics(
 					UserConfig.Default.MP3FileConfiguration,
-					new RemoveDiacritictsConfiguration(
+					new Renaming.Features.RemoveDiacriticsConfiguration(
 						this.MessageBoxes,
 						this.WorkingPath.CurrentPath,
 						UserConfig.Default.SubDirs,

@@ -139,7 +139,7 @@ namespace ID3renamer.Tests
             var dir = Path.Combine(TestMp3.NewFolder(), "Crème");
             TestMp3.Create(Path.Combine(dir, "Café Ñandú.mp3"));
 
-            Run(new Renaming.Features.RemoveDiacritics(Mp3Config, new RemoveDiacritictsConfiguration(new Boxes(), dir, false, false, false, Policy.NoRewrite, true)));
+            Run(new Renaming.Features.RemoveDiacritics(Mp3Config, new RemoveDiacriticsConfiguration(new Boxes(), dir, false, false, false, Policy.NoRewrite, true)));
 
             Assert.Equal(new[] { "Cafe Nandu.mp3" }, Names(Path.Combine(Path.GetDirectoryName(dir), "Creme")));
         }

@@ -13,9 +13,9 @@ namespace ID3renamer.Renaming.Features
     /// Renames every MP3 under the configured directory to its name without diacritics, then
     /// optionally renames the containing folder once all file renames have finished.
     /// </summary>
-    internal class RemoveDiacritics : BaseRenaming<RemoveDiacritictsConfiguration>
+    internal class RemoveDiacritics : BaseRenaming<RemoveDiacriticsConfiguration>
     {
-        public RemoveDiacritics(MP3FileConfiguration mp3FileConfiguration, RemoveDiacritictsConfiguration rdConfiguration) : base(mp3FileConfiguration, rdConfiguration) {}
+        public RemoveDiacritics(MP3FileConfiguration mp3FileConfiguration, RemoveDiacriticsConfiguration rdConfiguration) : base(mp3FileConfiguration, rdConfiguration) {}
 
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {

@@ -10,9 +10,9 @@ using System;
 
 namespace ID3renamer.Renaming.Features
 {
-    class RemoveDiacritictsConfiguration : BaseRenamingConfiguration
+    class RemoveDiacriticsConfiguration : BaseRenamingConfiguration
     {
-        public RemoveDiacritictsConfiguration(IMessageBoxes messageBoxes
+        public RemoveDiacriticsConfiguration(IMessageBoxes messageBoxes
                                             , String directory
                                             , Boolean subdirectories
                                             , Boolean confirmations
