@@ -35,7 +35,7 @@ namespace ID3renamer.Renaming
         /// </summary>
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
-            int cnt = 0;
+            int started = 0;
             int done = 0;
 
             // Materialised once so files.Length stays fixed for the countdown and the progress
@@ -53,7 +53,7 @@ namespace ID3renamer.Renaming
             {
                 // Interlocked gives each task a distinct number from 1 to files.Length in the
                 // order the tasks start. The number picks the folder-renaming task.
-                int lcnt = Interlocked.Increment(ref cnt);
+                int taskNumber = Interlocked.Increment(ref started);
                 var signaled = false;
                 try
                 {
@@ -74,7 +74,7 @@ namespace ID3renamer.Renaming
                     countdown.Signal();
                     signaled = true;
 
-                    if (lcnt == 1 /*first*/)
+                    if (taskNumber == 1 /*first*/)
                     {
                         await countdown.WaitAsync().ConfigureAwait(false);
 

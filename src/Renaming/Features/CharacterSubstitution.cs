@@ -48,7 +48,7 @@ namespace ID3renamer.Renaming.Features
 
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
-            int cnt = 0;
+            int started = 0;
             int done = 0;
 
             var files = FileSystem.GetMP3Files(RenamingConfiguration.Directory
@@ -61,7 +61,7 @@ namespace ID3renamer.Renaming.Features
             {
                 // Interlocked numbers the tasks from 1 to files.Length in start order. The number
                 // chooses the folder-renaming task.
-                int lcnt = Interlocked.Increment(ref cnt);
+                int taskNumber = Interlocked.Increment(ref started);
                 var signaled = false;
                 try
                 {
@@ -71,10 +71,10 @@ namespace ID3renamer.Renaming.Features
                     countdown.Signal();
                     signaled = true;
 
-                    // lcnt equals files.Length only for the task started last, which waits for
+                    // taskNumber equals files.Length only for the task started last, which waits for
                     // every file rename. The folder is that file's directory, kept in its parent,
                     // so with Subdirectories set it may be a subfolder.
-                    if (RenamingConfiguration.RenameFolder && files.Length == lcnt /*last*/)
+                    if (RenamingConfiguration.RenameFolder && files.Length == taskNumber /*last*/)
                     {
                         await countdown.WaitAsync().ConfigureAwait(false);
                         string foldername = Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(file)), RenamingConfiguration.SpecialCharactersReplace.ReplaceSpecialCharacters(ReplaceChars(Path.GetFileName(Path.GetDirectoryName(file)), RenamingConfiguration.From, RenamingConfiguration.To)));

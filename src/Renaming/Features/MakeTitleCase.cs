@@ -38,7 +38,7 @@ namespace ID3renamer.Renaming.Features
 
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
-            int cnt = 0;
+            int started = 0;
             int done = 0;
 
             var files = FileSystem.GetMP3Files(RenamingConfiguration.Directory
@@ -49,7 +49,7 @@ namespace ID3renamer.Renaming.Features
 
             await Task.WhenAll(files.Select(async (file) =>
             {
-                int lcnt = Interlocked.Increment(ref cnt);
+                int taskNumber = Interlocked.Increment(ref started);
                 var signaled = false;
                 try
                 {
@@ -61,7 +61,7 @@ namespace ID3renamer.Renaming.Features
                     countdown.Signal();
                     signaled = true;
 
-                    if (lcnt == 1 /*first*/)
+                    if (taskNumber == 1 /*first*/)
                     {
                         await countdown.WaitAsync().ConfigureAwait(false);
 

@@ -19,7 +19,7 @@ namespace ID3renamer.Renaming.Features
 
         public override async Task ExecuteAsync(IProgress<WorkingUnitProgress> progress)
         {
-            var cnt = 0;
+            var started = 0;
             var done = 0;
             // Materialized to an array so the countdown size and progress denominator match the
             // exact number of files processed.
@@ -32,7 +32,7 @@ namespace ID3renamer.Renaming.Features
                 {
                     // Only the task that draws 1 renames the folder; the others just rename their
                     // file.
-                    var lcnt = Interlocked.Increment(ref cnt);
+                    var taskNumber = Interlocked.Increment(ref started);
                     var signaled = false;
                     try
                     {
@@ -44,7 +44,7 @@ namespace ID3renamer.Renaming.Features
                         // signal and never complete.
                         countdown.Signal();
                         signaled = true;
-                        if (lcnt == 1)
+                        if (taskNumber == 1)
                         {
                             // Folder is renamed only after every file rename has signaled, since
                             // renaming it earlier would change the paths the other tasks still
