@@ -16,7 +16,7 @@ namespace ID3renamer.Renaming
         #region Properties
 
         /// <summary>
-        /// Gets configuration that are used for processing.
+        /// Gets configuration that is used for reading the files.
         /// </summary>
         protected MP3FileConfiguration MP3FileConfiguration
         {

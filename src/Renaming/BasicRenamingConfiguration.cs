@@ -4,7 +4,7 @@ using ID3renamer.Common;
 namespace ID3renamer.Renaming
 {
     /// <summary>
-    /// Basic configuration holding configuration information for configuration class.
+    /// Configuration of the renaming by a formula of tag placeholders.
     /// </summary>
     internal class BasicRenamingConfiguration : BaseRenamingConfiguration
     {
@@ -56,7 +56,7 @@ namespace ID3renamer.Renaming
         }
 
         /// <summary>
-        /// Gets value indicating if trailing zeros in track number has to be excluded.
+        /// Gets value indicating if leading zeros in track number has to be excluded.
         /// </summary>
         public bool TrimLeftPaddingZerosInTrack
         {
